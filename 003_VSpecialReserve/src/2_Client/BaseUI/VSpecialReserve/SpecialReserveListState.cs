@@ -1,0 +1,270 @@
+using System;
+using BaseWrapper;
+using VarCom10;
+using AssetAccountingWrapper;
+using VAssetaccountingSetup;
+using VAssetAccountingStringLists;
+using VAssetAccountingDialogs;
+
+namespace VSpecialReserve
+{
+	public class SpecialReserveListState:NewCallbackListState<SpecialReserve, SpecialReserveCallback, EmptyData>
+	{
+		public static string STATE_ID = "SpecialReserveListState";
+		
+		private TVSpecialReserveListFrame mFrame;
+		private SpecialReserveController mController;
+		private SpecialReserveDetailState mSpecialReserveDetailState;	
+		private TVFASelectFixedAssetForm mTVFASelectFixedAssetForm;
+		private VAssetaccountingStateHelper mStateHelper;
+		private FixedAsset mFixedAsset;
+		private TTntStringList mMessages;
+		private bool mFixedAssetSet;
+
+		protected override void Dispose(bool A_0) {
+			if(A_0) {
+				try {
+					InternalDispose();
+				} finally {//NOPMD
+					base.Dispose(true);
+				}
+			} else {
+				base.Dispose(false);
+			}
+		}//NOPMD
+		
+		private void InternalDispose() {
+			mFrame.SetState(null);
+			
+			((IDisposable)mTVFASelectFixedAssetForm)?.Dispose();
+			((IDisposable)mStateHelper)?.Dispose();
+			((object)mFixedAsset as IDisposable)?.Dispose();
+			((object)mMessages as IDisposable)?.Dispose();
+		}
+
+		public override TVTranslator GetTranslator() {
+			TVTranslator vReturn = mFrame.ListTranslator;
+			return vReturn;
+		}
+		
+		public override String GetId() {
+			String vReturn = STATE_ID;
+			return vReturn;
+		}
+
+		public override SpecialReserveCallback GetCallback() {
+			SpecialReserveCallback vReturn = SpecialReserve.GetSpecialReserves(mFixedAsset.FixedAssetShort,  0);
+			return vReturn;
+		}
+		
+		public override void Initialize() {
+			mFrame.SetState(this);
+			mGrid.SetState(this);
+			
+			CheckCompany();
+			if (mFixedAssetSet) {
+				Load();
+			}
+			mDocumentController.UpdateActions();
+		}
+		
+		public override void FillData() {
+			SpecialReserve vSpecialReserve = null;
+			if (IsValid()==false) {
+				;
+			} else {
+				using(Guard vWarn = new Guard(mDocumentController)) {
+					vSpecialReserve = GetSelected();
+					mGrid.SetCellValue(0, mPos, vSpecialReserve.Name);
+					mGrid.SetCellValue(1, mPos, vSpecialReserve.Type.Code);
+					mGrid.SetCellValue(2, mPos, vSpecialReserve.Type.LocalizedName);
+					mGrid.SetCellValue(3, mPos, vSpecialReserve.DepreciationAreaShort.Code);
+					decimal vPercentage = vSpecialReserve.Percentage;
+					mGrid.SetCellValue(4, mPos, vPercentage);
+					DateTime vReleaseDate = vSpecialReserve.ReleaseDate;
+					mGrid.SetCellValue(5, mPos, vReleaseDate);
+				}
+			}
+		}
+		public override void RetrieveData() {}
+
+		public override void NextState(int stateId) {
+			if (IsStateEnabled(stateId)==false) {
+				;
+			} else {
+				StopCallback();
+				mDocumentController.SetState(GetState(stateId));
+			}
+		}
+		
+		public override void UpdateActions() {
+			mFrame.NewAction.Enabled = IsCreateable();
+			mFrame.DeleteAction.Enabled = IsDeleteable();
+			mFrame.DetailAction.Enabled = IsStateEnabled(StateNavigation.NEXT_STATE);
+		}
+		public override bool IsCreateable() {
+			bool vReturn = IsFixedAssetSet();
+			return vReturn;
+		}
+		public override bool IsReloadable() {
+			bool vReturn = IsFixedAssetSet();
+			return vReturn;
+		}
+
+		public override void Create() {
+			base.Create();
+			mDocumentController.SetState(GetState(StateNavigation.NEXT_STATE));
+		}
+		
+		public override bool IsCompanySelectable() {
+			bool vReturn = true;
+			return vReturn;
+		}
+		
+		public override void CompanySelectionChanged(int A_0) {
+			CheckCompany();
+			mFrame.CodeEditPanel.Text = "";
+			mFrame.ShortNameEdit.Text = "";
+			mFixedAssetSet = false;
+			ClearBos();
+			mDocumentController.UpdateActions();
+		}
+
+		public bool IsEmpty() {
+			int vEmpty;
+			if (IsValid()==false) {
+				vEmpty = 1;
+			} else {
+				vEmpty = 0;
+			}
+			bool vReturn = (vEmpty!=0);
+			return vReturn;
+		}
+
+		public void SetSpecialReserveDetailState(SpecialReserveDetailState A_0) {
+			mSpecialReserveDetailState = A_0;
+		}
+
+		public override bool GridIsCellEditable(int col, int row) {
+			bool vReturn = false;
+			return vReturn;
+		}
+		
+		public override void GridGetFormat(int col, int row, ref VFormatType Format, ref Int32 DecimalPlaces) {
+			if ((mBos==null) || (mBos.Count==0)) {
+				;
+			} else {
+				if (mGrid.IsRowIndexValid(row) && mGrid.IsColumnIndexValid(col)) {
+					switch (col) {
+						case 4:
+							Format = VFormatType.V_FORMAT_TYPE_DECIMAL;
+							DecimalPlaces = 2;
+							break;
+
+						case 5:
+							Format = VFormatType.V_FORMAT_TYPE_DATE;
+							break;
+					}
+				}
+			}
+		}
+		
+		public void SearchFixedAsset(bool mustShow) {
+			FixedAssetShort vFixedAssetShort = null;
+			FixedAssetFilter vFixedAssetFilter;
+			
+			if (mustShow==false && !mFrame.CodeEditPanel.IsChanged()) {
+				;
+			} else {
+				vFixedAssetShort = null;
+				vFixedAssetFilter = new FixedAssetFilter();
+				vFixedAssetFilter.Company = mStateHelper.GetCompanyShort();
+				vFixedAssetFilter.Type = FolderEnum.FIXED_ASSET_ELEMENT;
+				vFixedAssetFilter.Code = mFrame.CodeEditPanel.Text.Trim();
+
+				if (mTVFASelectFixedAssetForm.ShowFixedAssets(vFixedAssetFilter, mustShow, false) == System.Windows.Forms.DialogResult.OK) {
+					vFixedAssetShort = mTVFASelectFixedAssetForm.GetSelectedFixedAssetShort();
+					mFixedAsset = new FixedAsset(FixedAsset.GetFixedAsset(vFixedAssetShort.ObjectID));
+					mFixedAssetSet = true;
+					ShowFixedAsset();
+					Reload();
+				} else {
+					mFrame.CodeEditPanel.Text = "";
+					mFrame.ShortNameEdit.Text = "";
+					mFixedAssetSet = false;
+					ClearBos();
+				}
+				mDocumentController.UpdateActions();
+			}
+		}
+		
+		public FixedAsset GetFixedAsset() {
+			FixedAsset vReturn = mFixedAsset;
+			return vReturn;
+		}
+		
+		public bool IsFixedAssetSet() {
+			bool vReturn = mFixedAssetSet;
+			return vReturn;
+		}
+
+		public void PresetFixedAsset(String oid) {
+			FixedAsset vFixedAsset = null;
+			using(VarCom10.VWaitCursor vWaitCursor = new VarCom10.VWaitCursor()) {
+				try {
+					vFixedAsset = FixedAsset.GetFixedAsset(oid);
+					if (mFixedAsset.IsEqual(vFixedAsset)) {
+						return;
+					}
+					if (IsCurrentState() == false) {
+						VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[0]);
+						return;
+					}
+					mFixedAsset = new FixedAsset(vFixedAsset);
+					mFixedAssetSet = true;
+					ShowFixedAsset();
+					
+					SetLoaded(false);
+					Load();
+				} catch(BaseWrapper.VException vve) {
+					GeneralExceptionHandler(vve);
+				}
+				mDocumentController.UpdateActions();
+			}
+		}
+
+		public override void SaveImpl() {
+			SpecialReserve vSpecialReserve = null;					
+			vSpecialReserve = GetSelected();
+			
+			if (vSpecialReserve.IsNew()) {
+				vSpecialReserve.Commit(GetFixedAsset().FixedAssetShort, mSpecialReserveDetailState.GetTransaction());
+			} else {
+				vSpecialReserve.Commit(mSpecialReserveDetailState.GetTransaction());
+			}
+		}
+		
+		public override bool CheckCompany() {
+			bool vReturn;
+			CompanyShort vCompany = null;
+
+			vReturn = base.CheckCompany();
+			
+			if (vReturn==true) {
+				vCompany = mDocumentController.GetCurrentCompany();
+				mStateHelper.SetCompanyShort(vCompany);
+			}
+			return vReturn;
+		}
+		
+		public void ShowFixedAsset() {			
+			FixedAssetShort vFixedAssetShort = null;
+			
+			if (mFixedAssetSet) {
+				vFixedAssetShort = mFixedAsset.FixedAssetShort;
+				mFrame.CodeEditPanel.Text = vFixedAssetShort.Code;
+				mFrame.ShortNameEdit.Text = vFixedAssetShort.LocalizedShortName;
+			}
+		}
+	}
+}
