@@ -1,0 +1,11 @@
+using System;
+
+namespace BaseWrapper
+{
+	public class VException : Exception
+	{
+		public VException(string message) : base(message)
+		{
+		}
+	}
+}

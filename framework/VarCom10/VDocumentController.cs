@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+	// Holds the states of a document and runs the main window's actions on the current one.
+	public class VDocumentController : IDisposable
+	{
+		protected TVDocument mDocument;
+		private readonly List<VState> mStates = new List<VState>();
+		private VState mState;
+		private int mUpdate;
+		private bool mInUpdateActions;
+
+		public VDocumentController(TVDocument document)
+		{
+			mDocument = document;
+		}
+
+		public TVDocument GetVDocument()
+		{
+			return mDocument;
+		}
+
+		public void AddState(VState state)
+		{
+			mStates.Add(state);
+			TVTranslator.TranslateState(state);
+		}
+
+		public VState GetState()
+		{
+			return mState;
+		}
+
+		public virtual void SetState(VState state)
+		{
+			if (state == null)
+			{
+				return;
+			}
+			mState = state;
+			mDocument?.SetActivePageIndex(state.GetPageIndex());
+			Run(state.Initialize);
+			UpdateActions();
+		}
+
+		public void BeginUpdate()
+		{
+			mUpdate++;
+		}
+
+		public void EndUpdate()
+		{
+			mUpdate--;
+		}
+
+		public bool IsInUpdate()
+		{
+			return mUpdate > 0;
+		}
+
+		public virtual void UpdateActions()
+		{
+			if (mInUpdateActions)
+			{
+				return;
+			}
+			mInUpdateActions = true;
+			try
+			{
+				mState?.UpdateActions();
+				mDocument?.UpdateVActions();
+			}
+			finally
+			{
+				mInUpdateActions = false;
+			}
+		}
+
+		public void SetBoInterface(object bo)
+		{
+		}
+
+		public virtual void ShowException(VException e)
+		{
+			TVMessageDialog.MessageDlg(e.Message, MessageBoxIcon.Error, MessageBoxButtons.OK, 0);
+		}
+
+		protected void Run(Action action)
+		{
+			try
+			{
+				using (new VWaitCursor())
+				{
+					action();
+				}
+			}
+			catch (VException e)
+			{
+				ShowException(e);
+			}
+			UpdateActions();
+		}
+
+		public bool IsStateEnabled(int stateId)
+		{
+			return mState != null && mState.IsStateEnabled(stateId);
+		}
+
+		public bool IsSaveable()
+		{
+			return mState != null && mState.IsSaveable();
+		}
+
+		public bool IsCreateable()
+		{
+			return mState != null && mState.IsCreateable();
+		}
+
+		public bool IsDeleteable()
+		{
+			return mState != null && mState.IsDeleteable();
+		}
+
+		public bool IsReloadable()
+		{
+			return mState != null && mState.IsReloadable();
+		}
+
+		public bool IsPrintable()
+		{
+			return mState != null && mState.IsPrintable();
+		}
+
+		public bool IsFirstItem()
+		{
+			return mState == null || mState.IsFirstItem();
+		}
+
+		public bool IsLastItem()
+		{
+			return mState == null || mState.IsLastItem();
+		}
+
+		public void Save()
+		{
+			Run(() => mState?.Save());
+		}
+
+		public void Create()
+		{
+			Run(() => mState?.Create());
+		}
+
+		public void Delete()
+		{
+			Run(() => mState?.Delete());
+		}
+
+		public void Reload()
+		{
+			Run(() => mState?.Reload());
+		}
+
+		public void Print()
+		{
+			Run(() => mState?.Print());
+		}
+
+		public void First()
+		{
+			Run(() => mState?.First());
+		}
+
+		public void Previous()
+		{
+			Run(() => mState?.Previous());
+		}
+
+		public void Next()
+		{
+			Run(() => mState?.Next());
+		}
+
+		public void Last()
+		{
+			Run(() => mState?.Last());
+		}
+
+		public void Back()
+		{
+			Run(() => mState?.NextState(StateNavigation.PREVIOUS_STATE));
+		}
+
+		public void NextPage()
+		{
+			Run(() => mState?.NextState(StateNavigation.NEXT_STATE));
+		}
+
+		public virtual bool OnClose()
+		{
+			if (mState == null || !mState.IsSaveable())
+			{
+				return true;
+			}
+			return TVMessageDialog.MessageDlg("Die Änderungen wurden nicht gespeichert. Trotzdem schließen?", MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == DialogResult.Yes;
+		}
+
+		public virtual void Dispose()
+		{
+			mStates.Clear();
+			mState = null;
+			mDocument = null;
+		}
+	}
+}
