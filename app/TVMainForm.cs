@@ -5,7 +5,7 @@ using Burkovsky.Controls;
 namespace VarCom10
 {
 	// The MDI main window: it owns the actions the documents bind their toolbars to and opens the documents.
-	public class TVMainForm : Form
+	public class TVMainForm : Form, ActionListProvider.IActionListProvider
 	{
 		public static readonly string[] ACTION_NAMES = {
 			"SaveAction", "BackAction", "DetailAction", "NewAction", "DeleteAction", "PrintAction",
@@ -38,6 +38,12 @@ namespace VarCom10
 			Controls.Add(ActionList1);
 			Controls.Add(MainMenu);
 			MdiChildActivate += MainFormMdiChildActivate;
+			AddModule("Sonderposten", () => new VSpecialReserve.TVSpecialReserveForm());
+		}
+
+		public TTntActionList GetActionList()
+		{
+			return ActionList1;
 		}
 
 		public void AddModule(string text, Func<TVDocument> create)

@@ -3,21 +3,20 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+	[Collection("UI")]
 	public class StartTests
 	{
 		[Fact]
-		public void MainWindowOwnsElevenDisabledActionsAndModuleMenu()
+		public void MainWindowOwnsElevenDisabledActionsAndModuleMenu() => TestApp.Ui(() =>
 		{
 			TVMainForm vMain = TestApp.MainForm;
 			Assert.True(vMain.IsMdiContainer);
 			Assert.Equal("Module", vMain.ModuleMenu.Text);
+			Assert.Equal(11, TVMainForm.ACTION_NAMES.Length);
 			foreach (string vName in TVMainForm.ACTION_NAMES)
 			{
-				Burkovsky.Controls.TTntAction vAction = TestApp.Action(vName);
-				Assert.NotNull(vAction);
-				Assert.False(vAction.Enabled);
+				Assert.False(TestApp.Action(vName).Enabled);
 			}
-			Assert.Equal(11, TVMainForm.ACTION_NAMES.Length);
-		}
+		});
 	}
 }

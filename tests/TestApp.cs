@@ -1,4 +1,8 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using BosServer;
 using VarCom10;
 using Xunit;
 
@@ -6,10 +10,64 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+	// All tests share the program's windows; at the end they are disposed on their thread.
+	[CollectionDefinition("UI")]
+	public class UiCollection : ICollectionFixture<UiCollection>, IDisposable
+	{
+		public void Dispose()
+		{
+			TestApp.Ui(() =>
+			{
+				foreach (Form vForm in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+				{
+					vForm.Dispose();
+				}
+			});
+		}
+	}
+}
+
+namespace Enterprise.Tests
+{
 	// The program's main window, opened once as the program opens it: the documents find it as OpenForms[0].
 	public static class TestApp
 	{
 		private static TVMainForm sMainForm;
+		private static readonly System.Collections.Concurrent.BlockingCollection<Action> sWork = new System.Collections.Concurrent.BlockingCollection<Action>();
+		private static System.Threading.Thread sUiThread;
+
+		// Runs the test's steps on the one UI thread that owns the program's windows.
+		public static void Ui(Action steps)
+		{
+			if (sUiThread == null)
+			{
+				sUiThread = new System.Threading.Thread(() => { foreach (Action vWork in sWork.GetConsumingEnumerable()) vWork(); });
+				sUiThread.IsBackground = true;
+				sUiThread.SetApartmentState(System.Threading.ApartmentState.STA);
+				sUiThread.Start();
+			}
+			Exception vError = null;
+			using (System.Threading.ManualResetEventSlim vDone = new System.Threading.ManualResetEventSlim())
+			{
+				sWork.Add(() =>
+				{
+					try
+					{
+						steps();
+					}
+					catch (Exception e)
+					{
+						vError = e;
+					}
+					vDone.Set();
+				});
+				vDone.Wait();
+			}
+			if (vError != null)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(vError).Throw();
+			}
+		}
 
 		public static TVMainForm MainForm
 		{
@@ -24,6 +82,43 @@ namespace Enterprise.Tests
 				}
 				return sMainForm;
 			}
+		}
+
+		// A fresh copy of the seed as the data file; the next access reads it.
+		public static void FreshData()
+		{
+			string vPath = Path.Combine(Path.GetTempPath(), "enterprise-test-" + Guid.NewGuid().ToString("N") + ".xml");
+			File.Copy(BosDatabase.SeedPath, vPath);
+			Environment.SetEnvironmentVariable("ENTERPRISE_DATA", vPath);
+			BosDatabase.Reset();
+		}
+
+		// Opens a document as the menu "Module" does.
+		public static T Open<T>(Func<T> create) where T : TVDocument
+		{
+			FreshData();
+			TVMainForm vMain = MainForm;
+			T document = create();
+			vMain.OpenDocument(document);
+			Application.DoEvents();
+			return document;
+		}
+
+		// Lets the UI thread run until the condition holds (a load on the timer, a shown form).
+		public static void WaitFor(Func<bool> condition)
+		{
+			DateTime vEnd = DateTime.Now.AddSeconds(10);
+			while (!condition() && DateTime.Now < vEnd)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(5);
+			}
+		}
+
+		public static void Run(string name)
+		{
+			Action(name).DoExecute();
+			Application.DoEvents();
 		}
 
 		public static Burkovsky.Controls.TTntAction Action(string name)

@@ -12,6 +12,34 @@ namespace VarCom10
 			return FindAction(form, name);
 		}
 
+		// Disposes the elements of the list and forgets the list.
+		public static void delVec<T>(ref List<T> list)
+		{
+			if (list != null)
+			{
+				foreach (T vItem in list)
+				{
+					(vItem as IDisposable)?.Dispose();
+				}
+			}
+			list = null;
+		}
+
+		public static bool Designing()
+		{
+			return LicenseManager.UsageMode == LicenseUsageMode.Designtime;
+		}
+
+		public static string IntToStr(int value)
+		{
+			return value.ToString();
+		}
+
+		public static int StrToInt(string text)
+		{
+			return int.Parse(text.Trim());
+		}
+
 		private static Burkovsky.Controls.TTntAction FindAction(Control parent, string name)
 		{
 			foreach (Control vControl in parent.Controls)

@@ -6,7 +6,7 @@ using Burkovsky.Controls;
 
 namespace VarCom10
 {
-	public class TTntActionList : Control, ISupportInitialize
+	public class TTntActionList : UserControl, ISupportInitialize
 	{
 		private readonly List<TTntAction> mActions = new List<TTntAction>();
 		private readonly Dictionary<object, TTntAction> mLinks = new Dictionary<object, TTntAction>();

@@ -5,7 +5,7 @@ namespace VarCom10
 {
 	// There are no translation tables: the designed texts stay. The translator still starts each state's
 	// translation hooks when its document starts.
-	public class TVTranslator : Control, ISupportInitialize
+	public class TVTranslator : UserControl, ISupportInitialize
 	{
 		public TVTranslator()
 		{

@@ -14,6 +14,10 @@ namespace VarCom10
 		private int mUpdate;
 		private bool mInUpdateActions;
 
+		private TVCompanyComboBox mCompanyComboBox;
+		private List<CompanyShort> mCompanies;
+		private CompanyShort mCompany;
+
 		public VDocumentController(TVDocument document)
 		{
 			mDocument = document;
@@ -45,6 +49,57 @@ namespace VarCom10
 			mDocument?.SetActivePageIndex(state.GetPageIndex());
 			Run(state.Initialize);
 			UpdateActions();
+		}
+
+		// Fills the company choice; a change of the company goes to the current state.
+		public void InitCompanyComboBox(TVCompanyComboBox comboBox)
+		{
+			mCompanyComboBox = comboBox;
+			mCompanies = CompanyShort.GetCompanies();
+			comboBox.Items.Clear();
+			foreach (CompanyShort vCompany in mCompanies)
+			{
+				comboBox.Items.Add(vCompany.ToString());
+			}
+			mCompany = mCompanies.Count > 0 ? mCompanies[0] : null;
+			comboBox.SelectedIndex = mCompanies.Count > 0 ? 0 : -1;
+			comboBox.SelectedIndexChanged += CompanyComboBoxChange;
+		}
+
+		private void CompanyComboBoxChange(object sender, EventArgs e)
+		{
+			int vIndex = mCompanyComboBox.SelectedIndex;
+			if (vIndex < 0 || mCompanies[vIndex] == mCompany)
+			{
+				return;
+			}
+			mCompany = mCompanies[vIndex];
+			CompanySelectionChanged(vIndex);
+		}
+
+		public virtual void CompanySelectionChanged(int index)
+		{
+			Run(() => mState?.CompanySelectionChanged(index));
+		}
+
+		public CompanyShort GetCurrentCompany()
+		{
+			if (mCompany == null)
+			{
+				mCompanies = mCompanies ?? CompanyShort.GetCompanies();
+				mCompany = mCompanies.Count > 0 ? mCompanies[0] : null;
+			}
+			return mCompany;
+		}
+
+		public bool IsCompanySelectionEnabled()
+		{
+			return mCompanyComboBox != null;
+		}
+
+		public bool IsCompanySelectable()
+		{
+			return mState != null && mState.IsCompanySelectable();
 		}
 
 		public void BeginUpdate()

@@ -40,6 +40,11 @@ namespace VSpecialReserve
 			GuiHelper.TranslateComponent(this);
 		}
 
+		public SpecReserveTransactionEnum GetSelectedTransactionType()
+		{
+			return mExisitingTypeEnumStringList.GetEnum(TransactionTypesGrid.CurrentCell == null ? 0 : TransactionTypesGrid.CurrentCell.RowIndex);
+		}
+
 		public DialogResult Init()
 		{
 			this.TransactionTypesGrid.Empty();

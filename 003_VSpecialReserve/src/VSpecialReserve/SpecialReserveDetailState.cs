@@ -25,6 +25,18 @@ namespace VSpecialReserve
 		private TTntStringList mMessages;
 		private readonly VDate mReleaseDate;
 		public static string STATE_ID = "SpecialReserveDetailState";
+		public SpecialReserveDetailState(TVSpecialReserveDetailFrame frame, SpecialReserveController controller, DataSource<SpecialReserve, FixedAsset> ds) : base(controller, ds)
+		{
+			mFrame = frame;
+			mController = controller;
+			mStateHelper = new VAssetaccountingStateHelper();
+			mReleaseDate = new VDate(VDate.EMPTYDATE);
+			mMessages = new TTntStringList();
+			mMessages.Add("Das Wirtschaftsjahr des Transaktionsdatums ist bereits abgeschlossen.");
+			mMessages.Add("Das Belegdatum muss im Wirtschaftsjahr des Transaktionsdatums liegen.");
+			mMessages.Add("Der Beginn der Auflösung darf nicht vor dem Datum \"{0}\" liegen.");
+			GetTranslator().Register(mMessages, "Messages");
+		}
 		private void Dispose()
 		{
 			mFrame.SetState(null);

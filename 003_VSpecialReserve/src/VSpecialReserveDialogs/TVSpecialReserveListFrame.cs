@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalvador.Controls;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VarCom10;
 
 namespace VSpecialReserve

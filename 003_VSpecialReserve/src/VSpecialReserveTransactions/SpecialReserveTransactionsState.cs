@@ -38,6 +38,27 @@ namespace VSpecialReserve
 
     #region Methods
 
+    public SpecialReserveTransactionsState(TVSpecialReserveTransactionsFrame frame, SpecialReserveController controller, DataSource<SpecialReserve, FixedAsset> ds)
+      : base(controller, frame.Grid)
+    {
+      mFrame = frame;
+      mController = controller;
+      mDataSource = ds;
+      mTVSelectSpecResTransactionTypeForm = new TVSelectSpecResTransactionTypeForm();
+      mStateHelper = new VAssetaccountingStateHelper();
+      mSortEnumStringList = new SortEnumStringList();
+      mTransactionEnumStringList = new SpecReserveTransactionEnumStringList();
+      mMessages = new TTntStringList();
+      mMessages.Add("Soll die ausgewählte Transaktion storniert werden?");
+      GetTranslator().Register(mMessages, "Messages");
+      mFrame.PeriodComboBox.Items.Add("<alle>");
+    }
+
+    public SpecReserveTransactionEnum GetSelectedTransactionType()
+    {
+      return mTVSelectSpecResTransactionTypeForm.GetSelectedTransactionType();
+    }
+
     //*Destructor
     //
     //@param  Disposing Dem Destruktor übergebener Parameter.

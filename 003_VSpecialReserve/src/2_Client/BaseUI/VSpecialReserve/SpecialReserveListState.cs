@@ -21,6 +21,17 @@ namespace VSpecialReserve
 		private TTntStringList mMessages;
 		private bool mFixedAssetSet;
 
+		public SpecialReserveListState(TVSpecialReserveListFrame frame, SpecialReserveController controller) : base(controller, frame.Grid) {
+			mFrame = frame;
+			mController = controller;
+			mTVFASelectFixedAssetForm = new TVFASelectFixedAssetForm();
+			mStateHelper = new VAssetaccountingStateHelper();
+			mFixedAsset = new FixedAsset();
+			mMessages = new TTntStringList();
+			mMessages.Add("Die Anlage kann nur in der Liste der Sonderposten gewechselt werden.");
+			GetTranslator().Register(mMessages, "Messages");
+		}
+
 		protected override void Dispose(bool A_0) {
 			if(A_0) {
 				try {

@@ -1,0 +1,11 @@
+using System;
+
+namespace AssetAccountingWrapper
+{
+	public class SpecialReserveTransactionFilter
+	{
+		public string SpecResOid { get; set; }
+		public DateTime ToProcessingDate { get; set; }
+		public bool ShowCanceled { get; set; }
+	}
+}

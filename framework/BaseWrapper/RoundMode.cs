@@ -1,0 +1,8 @@
+namespace BaseWrapper
+{
+	public enum RoundMode
+	{
+		ROUND_NEAR,
+		ROUND_DIV
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace BaseWrapper
+{
+	public class VString : IDisposable
+	{
+		private readonly string mValue;
+
+		public VString(string value)
+		{
+			mValue = value ?? "";
+		}
+
+		public string op_Implicit()
+		{
+			return mValue;
+		}
+
+		public static explicit operator string(VString value)
+		{
+			return value?.mValue;
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Data;
+using AssetAccountingWrapper;
+using BaseWrapper;
+using BosServer;
+using VarCom10;
+
+namespace VAssetAccountingStringLists
+{
+	// The depreciation areas of a company.
+	public class DepreciationAreaStringList : TTntStringList
+	{
+		private readonly List<DepreciationArea> mAreas = new List<DepreciationArea>();
+
+		public DepreciationAreaStringList(CompanyShort company, bool withEmpty, bool withCode)
+		{
+			foreach (DataRow vRow in BosDatabase.Table("DepreciationArea").Select("CompanyOid = '" + company.ObjectID + "'", "Code"))
+			{
+				DepreciationArea vArea = new DepreciationArea(vRow);
+				mAreas.Add(vArea);
+				Add(withCode ? vArea.DepreciationAreaShortObject.Code + " - " + vArea.DepreciationAreaShortObject.Name : vArea.DepreciationAreaShortObject.Name);
+			}
+		}
+
+		public DepreciationArea GetAreaBalanceSheet()
+		{
+			DepreciationArea vArea = mAreas.Find(a => a.BalanceSheet);
+			if (vArea == null)
+			{
+				throw new VException("AssetAccounting", "Es gibt keinen Bilanzbereich.", 9);
+			}
+			return vArea;
+		}
+
+		public int GetIndexShort(DepreciationAreaShort area)
+		{
+			int vIndex = area == null ? -1 : mAreas.FindIndex(a => a.ObjectID == area.ObjectID);
+			if (vIndex < 0)
+			{
+				throw new VException("AssetAccounting", "Der Bewertungsbereich ist nicht vorhanden.", 10);
+			}
+			return vIndex;
+		}
+
+		public DepreciationArea GetObject(ref int index)
+		{
+			if (index < 0 || index >= mAreas.Count)
+			{
+				throw new VException("AssetAccounting", "Kein Bewertungsbereich gewählt.", 11);
+			}
+			return mAreas[index];
+		}
+	}
+}

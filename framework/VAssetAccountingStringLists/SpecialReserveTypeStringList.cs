@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using AssetAccountingWrapper;
+using BaseWrapper;
+using VarCom10;
+
+namespace VAssetAccountingStringLists
+{
+	// The special-reserve types of a company.
+	public class SpecialReserveTypeStringList : TTntStringList
+	{
+		private readonly CompanyShort mCompany;
+		private List<SpecialReserveType> mTypes;
+
+		public SpecialReserveTypeStringList(CompanyShort company, bool withEmpty)
+		{
+			mCompany = new CompanyShort(company);
+			Reload();
+		}
+
+		public override void Reload()
+		{
+			mTypes = SpecialReserveType.GetSpecialReserveTypes(mCompany.ObjectID);
+			Strings.Clear();
+			foreach (SpecialReserveType vType in mTypes)
+			{
+				Add(vType.Code + " - " + vType.LocalizedName);
+			}
+		}
+
+		public int GetIndex(SpecialReserveType type)
+		{
+			int vIndex = type == null ? -1 : mTypes.FindIndex(t => t.ObjectID == type.ObjectID);
+			if (vIndex < 0)
+			{
+				throw new VException("AssetAccounting", "Die Sonderpostenart ist nicht vorhanden.", 12);
+			}
+			return vIndex;
+		}
+
+		public SpecialReserveType GetObject(ref int index)
+		{
+			if (index < 0 || index >= mTypes.Count)
+			{
+				throw new VException("AssetAccounting", "Keine Sonderpostenart gewählt.", 13);
+			}
+			return mTypes[index];
+		}
+	}
+}

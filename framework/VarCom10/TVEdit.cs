@@ -1,0 +1,11 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+	public class TVEdit : TextBox
+	{
+		public bool Required { get; set; }
+		public Color RequiredColor { get; set; }
+	}
+}
