@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using VAssetAccountingDialogs;
 using VarCom10;
 using VSpecialReserve;
 using Xunit;
@@ -55,6 +56,59 @@ namespace Enterprise.Tests
 			Assert.Equal("Rücklage Brandschaden", Grid.GetCellValueAsString(0, 0));
 			Assert.Equal("SP6B", Grid.GetCellValueAsString(1, 0));
 			Assert.True(TestApp.Action("NewAction").Enabled);
+		});
+	
+
+		[Fact]
+		public void CodeButtonChoosesFromTheDialogAndCancelClears() => TestApp.Ui(() =>
+		{
+			TestApp.WhenShown<TVFASelectFixedAssetForm>(f =>
+			{
+				Assert.Equal(3, f.Grid.RowCount);
+				f.Grid.CurrentCell = f.Grid.Rows[1].Cells[0];
+				f.OkButton.PerformClick();
+			});
+			mForm.VSpecialReserveListFrame1.CodeEditPanel.Button.PerformClick();
+			TestApp.WaitFor(() => !mForm.mSpecialReserveListState.IsStopActionEnabled());
+			Assert.Equal("A-200", mForm.VSpecialReserveListFrame1.CodeEditPanel.Text);
+			Assert.Equal(0, Grid.RowCount);
+			Assert.True(mForm.mSpecialReserveListState.IsFixedAssetSet());
+
+			TestApp.WhenShown<TVFASelectFixedAssetForm>(f => f.Cancel_Button.PerformClick());
+			mForm.VSpecialReserveListFrame1.CodeEditPanel.Button.PerformClick();
+			Assert.Equal("", mForm.VSpecialReserveListFrame1.CodeEditPanel.Text);
+			Assert.Equal("", mForm.VSpecialReserveListFrame1.ShortNameEdit.Text);
+			Assert.False(mForm.mSpecialReserveListState.IsFixedAssetSet());
+		});
+
+		[Fact]
+		public void UnknownCodeClearsAssetAndList() => TestApp.Ui(() =>
+		{
+			ChooseAsset("A-100");
+			ChooseAsset("X-999");
+			Assert.Equal("", mForm.VSpecialReserveListFrame1.ShortNameEdit.Text);
+			Assert.Equal(0, Grid.RowCount);
+			Assert.False(TestApp.Action("NewAction").Enabled);
+		});
+
+		[Fact]
+		public void CompanySwitchClearsReloadListsAgainStopEndsLoad() => TestApp.Ui(() =>
+		{
+			ChooseAsset("A-100");
+			TestApp.Run("ReloadAction");
+			Assert.True(mForm.StopAction.Enabled);
+			mForm.StopAction.DoExecute();
+			Assert.False(mForm.mSpecialReserveListState.IsStopActionEnabled());
+			Assert.Equal(0, Grid.RowCount);
+			TestApp.Run("ReloadAction");
+			TestApp.WaitFor(() => !mForm.mSpecialReserveListState.IsStopActionEnabled());
+			Assert.Equal(2, Grid.RowCount);
+
+			mForm.FirmaComboBox.SelectedIndex = 1;
+			Assert.Equal("", mForm.VSpecialReserveListFrame1.CodeEditPanel.Text);
+			Assert.Equal(0, Grid.RowCount);
+			ChooseAsset("B-100");
+			Assert.Equal("Bürogebäude", mForm.VSpecialReserveListFrame1.ShortNameEdit.Text);
 		});
 	}
 }

@@ -115,6 +115,23 @@ namespace Enterprise.Tests
 			}
 		}
 
+		// Works a modal form of type T as soon as it is shown (from inside its dialog loop).
+		public static void WhenShown<T>(Action<T> work) where T : Form
+		{
+			Timer vTimer = new Timer { Interval = 20 };
+			vTimer.Tick += delegate
+			{
+				T vForm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+				if (vForm != null)
+				{
+					vTimer.Stop();
+					vTimer.Dispose();
+					work(vForm);
+				}
+			};
+			vTimer.Start();
+		}
+
 		public static void Run(string name)
 		{
 			Action(name).DoExecute();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-	// An edit field with a button beside it. OnPanelExit is raised when the focus leaves the panel,
+	// An edit field with a button beside it. OnPanelExit is raised when the focus leaves the edit field,
 	// OnButtonClick when the button is pressed.
 	public class TVEditPanel : UserControl
 	{
@@ -23,6 +23,11 @@ namespace VarCom10
 			Height = Edit.Height;
 			Button.Click += delegate { OnButtonClick?.Invoke(this); };
 			Edit.TextChanged += delegate { OnTextChanged(EventArgs.Empty); };
+			Edit.Leave += delegate
+			{
+				OnPanelExit?.Invoke(this);
+				mExitText = Edit.Text;
+			};
 		}
 
 		public event PanelExitEventHandler OnPanelExit;
@@ -59,11 +64,5 @@ namespace VarCom10
 			return Edit.Text != mExitText;
 		}
 
-		protected override void OnLeave(EventArgs e)
-		{
-			base.OnLeave(e);
-			OnPanelExit?.Invoke(this);
-			mExitText = Edit.Text;
-		}
 	}
 }
