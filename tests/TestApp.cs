@@ -132,6 +132,25 @@ namespace Enterprise.Tests
 			vTimer.Start();
 		}
 
+		// The messages the program showed; the dialogs are answered with the given result.
+		public static System.Collections.Generic.List<string> AnswerDialogs(DialogResult answer)
+		{
+			System.Collections.Generic.List<string> vMessages = new System.Collections.Generic.List<string>();
+			TVMessageDialog.Answer = (message, buttons) =>
+			{
+				vMessages.Add(message);
+				return answer;
+			};
+			return vMessages;
+		}
+
+		// The user leaves the control (its Leave event).
+		public static void Leave(Control control)
+		{
+			typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
 		public static void Run(string name)
 		{
 			Action(name).DoExecute();

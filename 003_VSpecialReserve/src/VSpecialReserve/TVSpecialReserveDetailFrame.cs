@@ -338,6 +338,7 @@ namespace VSpecialReserve {
          this.VFATransactionDateFinancialYearPanel_1.Size = new System.Drawing.Size(415, 92);
          this.VFATransactionDateFinancialYearPanel_1.TabIndex = 1;
          VFATransactionDateFinancialYearPanel_1.Top0 = 6;
+         VFATransactionDateFinancialYearPanel_1.OnDateExit += (sender, e) => mState?.TransactionDateFieldExit();
          VFATransactionDateFinancialYearPanel_1.Width0 = 145;
          // 
          // VPanel4
