@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using VarCom10;
 using Xunit;
 
@@ -9,13 +10,17 @@ namespace Enterprise.Tests
 		[Fact]
 		public void MainWindowOwnsElevenDisabledActionsAndModuleMenu() => TestApp.Ui(() =>
 		{
-			TVMainForm vMain = TestApp.MainForm;
-			Assert.True(vMain.IsMdiContainer);
-			Assert.Equal("Module", vMain.ModuleMenu.Text);
-			Assert.Equal(11, TVMainForm.ACTION_NAMES.Length);
-			foreach (string vName in TVMainForm.ACTION_NAMES)
+			using (TVMainForm vMain = new TVMainForm())
 			{
-				Assert.False(TestApp.Action(vName).Enabled);
+				vMain.Show();
+				Application.DoEvents();
+				Assert.True(vMain.IsMdiContainer);
+				Assert.Equal("Module", vMain.ModuleMenu.Text);
+				Assert.Equal(11, TVMainForm.ACTION_NAMES.Length);
+				foreach (string vName in TVMainForm.ACTION_NAMES)
+				{
+					Assert.False(NetHelpers.FindActionByName(vMain, vName).Enabled);
+				}
 			}
 		});
 	}

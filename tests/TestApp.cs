@@ -94,9 +94,12 @@ namespace Enterprise.Tests
 		}
 
 		// Opens a document as the menu "Module" does.
-		public static T Open<T>(Func<T> create) where T : TVDocument
+		public static T Open<T>(Func<T> create, bool freshData = true) where T : TVDocument
 		{
-			FreshData();
+			if (freshData)
+			{
+				FreshData();
+			}
 			TVMainForm vMain = MainForm;
 			T document = create();
 			vMain.OpenDocument(document);

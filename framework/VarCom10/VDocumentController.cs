@@ -202,7 +202,12 @@ namespace VarCom10
 
 		public void Save()
 		{
-			Run(() => mState?.Save());
+			Run(() =>
+			{
+				mState.RetrieveData();
+				mState.CheckValues();
+				mState.Save();
+			});
 		}
 
 		public void Create()

@@ -97,8 +97,6 @@ namespace VarCom10
 
 		public override void Save()
 		{
-			RetrieveData();
-			CheckValues();
 			SaveImpl();
 			SetChanged(false);
 		}

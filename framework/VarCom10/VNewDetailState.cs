@@ -31,8 +31,6 @@ namespace VarCom10
 
 		public override void Save()
 		{
-			RetrieveData();
-			CheckValues();
 			SaveImpl();
 			mChanged = false;
 			mNavigator?.SetLoaded(false);

@@ -391,6 +391,7 @@ namespace VSpecialReserve
 			this.AmountNumberField.TabIndex = 0;
 			this.AmountNumberField.TextAlign = HorizontalAlignment.Right;
 			this.AmountNumberField.Leave += new System.EventHandler(this.AmountNumberFieldExit);
+			this.AmountNumberField.TextChanged += new System.EventHandler(this.FieldChange);
 			//
 			// AllocationPanel
 			//

@@ -642,6 +642,7 @@ namespace VSpecialReserve
       mFrame.SortComboBox.Items.Clear();
       mFrame.SortComboBox.Items.AddRange(mSortEnumStringList.Strings.ToArray());
       mFrame.SortComboBox.SelectedIndex = sortNumber;
+      GetSettings();
     }
 
     #region Getter/Setter methods

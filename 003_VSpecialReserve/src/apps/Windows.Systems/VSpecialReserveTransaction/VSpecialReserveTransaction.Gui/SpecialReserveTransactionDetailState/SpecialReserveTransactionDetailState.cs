@@ -202,6 +202,7 @@ namespace VSpecialReserve
             this.mInitialized = false;
          }
          SetVisible();
+         FinancialYearComboBoxChange();
          FillData();
          this.mNewInitialize = true;
       }
@@ -372,7 +373,7 @@ namespace VSpecialReserve
             {
                if (this.mTabRows > 0)
                {
-                  periodAmount.op_Assign(amount / (this.mTabRows - 1));
+                  periodAmount.op_Assign(amount / this.mTabRows);
                }
                periodAmount.setRoundMode(RoundMode.ROUND_DIV);
                for (int i = 0; i < mTabRows; i++)
