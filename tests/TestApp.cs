@@ -154,6 +154,13 @@ namespace Enterprise.Tests
 			Application.DoEvents();
 		}
 
+		// The user enters the control (its Enter event).
+		public static void Enter(Control control)
+		{
+			typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
 		public static void Run(string name)
 		{
 			Action(name).DoExecute();
