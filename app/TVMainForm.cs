@@ -38,6 +38,7 @@ namespace VarCom10
 			Controls.Add(ActionList1);
 			Controls.Add(MainMenu);
 			MdiChildActivate += MainFormMdiChildActivate;
+			AddModule("Mitarbeiter - Familienangehörige", () => new VEERelative.TVEERelativeForm());
 			AddModule("Arbeitgebermeldungen", () => new VERMessage.TVERMessageForm());
 			AddModule("Sonderposten", () => new VSpecialReserve.TVSpecialReserveForm());
 		}

@@ -54,7 +54,8 @@ namespace PForms
 			if (!mustShow && rows.Count <= 1)
 			{
 				mSelected = rows.Count - 1;
-				return rows.Count == 1 ? DialogResult.OK : DialogResult.Cancel;
+				DialogResult = rows.Count == 1 ? DialogResult.OK : DialogResult.Cancel;
+				return DialogResult;
 			}
 			Grid.Rows.Clear();
 			foreach (string[] vRow in rows)

@@ -116,10 +116,17 @@ namespace VarCom10
 			bool vRunning = mTimer.Enabled;
 			mTimer.Stop();
 			mCallback = null;
-			if (!vRunning)
+			if (vRunning)
 			{
-				return;
+				LoadFinished();
+				SelectedBoChanged?.Invoke(this, EventArgs.Empty);
+				mDocumentController.UpdateActions();
 			}
+		}
+
+		// Selects the row that was selected before the load, else the first.
+		protected virtual void LoadFinished()
+		{
 			int vRow = 0;
 			for (int i = 0; i < mBos.Count; i++)
 			{
@@ -130,8 +137,6 @@ namespace VarCom10
 			}
 			mPos = -1;
 			SetSelected(vRow);
-			SelectedBoChanged?.Invoke(this, EventArgs.Empty);
-			mDocumentController.UpdateActions();
 		}
 
 		public override bool IsCreateable()

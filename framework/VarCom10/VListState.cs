@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseWrapper;
+using FrameworkWrapper;
 
 namespace VarCom10
 {
@@ -113,8 +114,11 @@ namespace VarCom10
 				return;
 			}
 			T vBo = GetSelected();
-			BWObjectStruct vObject = vBo as BWObjectStruct;
-			if (vObject != null && !vObject.IsNew())
+			if (vBo is IBusinessObject vBusinessObject && !vBusinessObject.IsNew())
+			{
+				vBusinessObject.Delete();
+			}
+			else if (vBo is BWObjectStruct vObject && !vObject.IsNew())
 			{
 				vObject.Delete();
 			}

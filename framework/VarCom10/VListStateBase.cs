@@ -22,6 +22,22 @@ namespace VarCom10
 		{
 		}
 
+		public virtual VCellFormatter GridGetCellFormatter(int col, int row)
+		{
+			return null;
+		}
+
+		// The column's detail (a search) for the text of the cell; without mustShow no dialog is shown for one match.
+		public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+		{
+		}
+
+		// The values a cell is chosen from, or null.
+		public virtual string[] GridGetPickList(int col, int row)
+		{
+			return null;
+		}
+
 		public virtual void GridCellChanged(int col, int row)
 		{
 			EnableSave();

@@ -16,6 +16,15 @@ namespace VEERelative
 		private DataSource<EERelative, EmptyData> mDataSource;
 		private TTntStringList mStringList;
 		private readonly EmployeeShort mEmployeeShort;
+
+		public EERelativeListState(TVEERelativeListFrame frame, EERelativeController controller, DataSource<EERelative, EmptyData> dataSource) : base(controller, frame.Grid)
+		{
+			this.mFrame = frame;
+			this.mController = controller;
+			this.mDataSource = dataSource;
+			this.mStringList = new TTntStringList();
+			this.mEmployeeShort = new EmployeeShort();
+		}
 		
 		private void DisposeMembers()
 		{

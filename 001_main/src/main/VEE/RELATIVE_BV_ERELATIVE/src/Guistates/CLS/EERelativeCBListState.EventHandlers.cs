@@ -154,10 +154,10 @@ namespace VEERelative
                     _BO.SetRoot(_Root);
                     _BO.SetHistory(_TP);
 
-                    _BO.SetValidFrom(mGrid.GetCellValueAsVDate(6, mPos));
+                    _BO.SetInternalValidFrom(mGrid.GetCellValueAsVDate(6, mPos));
                     var _Date = new VDate(mGrid.GetCellValueAsVDate(6, mPos));
                     mController.SetmVDate(_Date);
-                    mController.SetOid(_BO.GetObjectid());
+                    mController.SetOid(_BO.GetObjectID());
                     _BO.SetValidUntil(mGrid.GetCellValueAsVDate(7, mPos));
                 }
                 finally
@@ -481,7 +481,7 @@ namespace VEERelative
                             mEmployeeShort.Assign(_Result);
                             _Root.SetEmployeeShort(_Result);
                             _BO.SetRoot(_Root);
-                            _BO.SetObjectid(_SearchEE.GetHistory().GetOidEmployee());           
+                            _BO.SetObjectID(_SearchEE.GetHistory().GetOidEmployee());           
                             mGrid.SetCellValue(1, row, _Result.GetSurname()+", "+_Result.GetFirstname());
                             mEEJournalizedUntil.Assign(_Result.GetJournalizedUntil());
                             mGrid.SetCellValue(6, row, mEEJournalizedUntil.AddDay(1));

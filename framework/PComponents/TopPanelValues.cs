@@ -1,0 +1,9 @@
+namespace PComponents
+{
+	public enum TopPanelValues
+	{
+		None,
+		Employee,
+		Company
+	}
+}

@@ -1,0 +1,6 @@
+namespace PersonnelBosEEWrapper
+{
+	public class EEWageFactor
+	{
+	}
+}
