@@ -161,6 +161,13 @@ namespace Enterprise.Tests
 			Application.DoEvents();
 		}
 
+		// The user clicks the control (its OnClick, as a check box toggles itself).
+		public static void Click(Control control)
+		{
+			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
 		public static void Run(string name)
 		{
 			Action(name).DoExecute();

@@ -36,6 +36,7 @@ namespace PersonnelGui
 			if (employee.IsWithdrawn(new VDate()))
 			{
 				e.CellStyle.BackColor = WITHDRAWN_COLOR;
+				e.CellStyle.SelectionBackColor = WITHDRAWN_COLOR;
 			}
 		}
 	}
