@@ -11,7 +11,7 @@ build:
 	dotnet build tests/Enterprise.Tests.csproj -c $(CONFIG) -nologo -v q
 
 test: build
-	xvfb-run -a mono --debug $(XUNIT) $(TESTDLL) -noshadow -noappdomain -parallel none
+	xvfb-run -a mono --debug $(XUNIT) $(TESTDLL) -noshadow -noappdomain -parallel none $(XUNITARGS)
 
 run:
 	dotnet build Enterprise.csproj -c $(CONFIG) -nologo -v q

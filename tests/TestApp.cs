@@ -168,6 +168,27 @@ namespace Enterprise.Tests
 			Application.DoEvents();
 		}
 
+		// The user types (or picks) the text into the grid cell and leaves it.
+		public static void EditCell(DataGridView grid, int col, int row, string text)
+		{
+			grid.CurrentCell = grid.Rows[row].Cells[col];
+			Application.DoEvents();
+			if (!grid.IsCurrentCellInEditMode)
+			{
+				grid.BeginEdit(true);
+			}
+			if (grid.EditingControl is ComboBox vCombo)
+			{
+				vCombo.SelectedItem = text;
+			}
+			else
+			{
+				grid.EditingControl.Text = text;
+			}
+			grid.EndEdit();
+			Application.DoEvents();
+		}
+
 		public static void Run(string name)
 		{
 			Action(name).DoExecute();

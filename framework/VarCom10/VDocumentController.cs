@@ -153,6 +153,9 @@ namespace VarCom10
 					action();
 				}
 			}
+			catch (InternalException)
+			{
+			}
 			catch (VException e)
 			{
 				ShowException(e);

@@ -7,12 +7,18 @@ namespace VarCom10
 	public class VStateGrid : VGrid
 	{
 		private VListStateBase mState;
+		private string mEditText;
 
 		public bool Sortable { get; set; }
 
+		// The state decides which cells can be edited.
 		public void SetState(VListStateBase state)
 		{
 			mState = state;
+			foreach (DataGridViewColumn vColumn in Columns)
+			{
+				vColumn.ReadOnly = false;
+			}
 		}
 
 		public override void Empty()
@@ -72,30 +78,50 @@ namespace VarCom10
 			}
 		}
 
-		// A cell with a pick list is edited as a combo box of its values.
-		protected override void OnCellEnter(DataGridViewCellEventArgs e)
+		private string[] PickList(int col, int row)
 		{
-			string[] vPickList = mState != null && IsRowIndexValid(e.RowIndex) ? mState.GridGetPickList(e.ColumnIndex, e.RowIndex) : null;
-			if (vPickList != null && !(Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewComboBoxCell))
+			return mState != null && IsRowIndexValid(row) ? mState.GridGetPickList(col, row) : null;
+		}
+
+		// A cell with a pick list offers its values while typing and takes the value the text begins.
+		protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+		{
+			base.OnEditingControlShowing(e);
+			if (e.Control is TextBox vText)
 			{
-				DataGridViewComboBoxCell vCell = new DataGridViewComboBoxCell();
-				vCell.Items.AddRange(vPickList);
-				object vValue = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-				vCell.Value = System.Array.IndexOf(vPickList, vValue) >= 0 ? vValue : null;
-				Rows[e.RowIndex].Cells[e.ColumnIndex] = vCell;
+				string[] vPickList = PickList(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+				vText.AutoCompleteMode = vPickList == null ? AutoCompleteMode.None : AutoCompleteMode.SuggestAppend;
+				vText.AutoCompleteSource = vPickList == null ? AutoCompleteSource.None : AutoCompleteSource.CustomSource;
+				if (vPickList != null)
+				{
+					vText.AutoCompleteCustomSource = new AutoCompleteStringCollection();
+					vText.AutoCompleteCustomSource.AddRange(vPickList);
+				}
 			}
-			base.OnCellEnter(e);
 		}
 
 		protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
 		{
+			string[] vPickList = PickList(e.ColumnIndex, e.RowIndex);
+			if (vPickList != null && e.Value is string)
+			{
+				string vMatch = System.Array.Find(vPickList, p => p.StartsWith(((string)e.Value).Trim(), System.StringComparison.OrdinalIgnoreCase));
+				e.Value = vMatch ?? Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+				e.ParsingApplied = true;
+			}
 			VCellFormatter vFormatter = Formatter(e.ColumnIndex, e.RowIndex);
-			if (vFormatter != null && e.Value is string)
+			if (vPickList == null && vFormatter != null && e.Value is string)
 			{
 				e.Value = vFormatter.Parse((string)e.Value);
 				e.ParsingApplied = true;
 			}
 			base.OnCellParsing(e);
+		}
+
+		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+		{
+			base.OnCellBeginEdit(e);
+			mEditText = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
 		}
 
 		protected override bool CanEdit(int col, int row)
@@ -124,11 +150,16 @@ namespace VarCom10
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
 		{
 			base.OnCellEndEdit(e);
-			if (mState != null && Formatter(e.ColumnIndex, e.RowIndex)?.HasDetail() == true)
+			string vText = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+			if (mState == null || vText == mEditText)
+			{
+				return;
+			}
+			if (Formatter(e.ColumnIndex, e.RowIndex)?.HasDetail() == true && vText.Trim() != "")
 			{
 				InvokeDetail(e.ColumnIndex, e.RowIndex, false);
 			}
-			mState?.GridCellChanged(e.ColumnIndex, e.RowIndex);
+			mState.GridCellChanged(e.ColumnIndex, e.RowIndex);
 		}
 	}
 }
