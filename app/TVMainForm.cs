@@ -10,6 +10,9 @@ namespace VarCom10
 		public static readonly string[] ACTION_NAMES = {
 			"SaveAction", "BackAction", "DetailAction", "NewAction", "DeleteAction", "PrintAction",
 			"FirstAction", "PreviousAction", "NextAction", "LastAction", "ReloadAction" };
+		private static readonly string[] ACTION_TEXTS = {
+			"Speichern", "Zurück", "Detail", "Neu", "Löschen", "Drucken",
+			"Erster", "Vorheriger", "Nächster", "Letzter", "Neu laden" };
 
 		private readonly System.ComponentModel.IContainer components = new System.ComponentModel.Container();
 		public TTntActionList ActionList1;
@@ -23,10 +26,11 @@ namespace VarCom10
 			WindowState = FormWindowState.Maximized;
 			Size = new System.Drawing.Size(1200, 800);
 			ActionList1 = new TTntActionList(components);
-			foreach (string vName in ACTION_NAMES)
+			for (int i = 0; i < ACTION_NAMES.Length; i++)
 			{
 				TTntAction vAction = new TTntAction();
-				vAction.ID = vName;
+				vAction.ID = ACTION_NAMES[i];
+				vAction.Text = ACTION_TEXTS[i];
 				vAction.Enabled = false;
 				vAction.Execute += ActionExecute;
 				ActionList1.Actions.Add(vAction);

@@ -73,6 +73,11 @@ namespace VarCom10
 				if (!string.IsNullOrEmpty(action.Text))
 				{
 					vItem.Text = action.Text;
+					if (vItem.Image == null)
+					{
+						vItem.DisplayStyle = ToolStripItemDisplayStyle.Text;
+						vItem.AutoSize = true;
+					}
 				}
 				if (vItem is ToolStripMenuItem vMenuItem)
 				{
