@@ -22,6 +22,16 @@ namespace VarCom10
 			return null;
 		}
 
+		// Mono still sends mouse and paint messages to an MDI child that was closed: a closed document drops them.
+		protected override void WndProc(ref Message m)
+		{
+			bool vInput = (m.Msg >= 0x200 && m.Msg <= 0x20E) || (m.Msg >= 0xA0 && m.Msg <= 0xAD) || m.Msg == 0x2A1 || m.Msg == 0x2A3 || m.Msg == 0x0F || m.Msg == 0x85;
+			if (!IsDisposed || !vInput)
+			{
+				base.WndProc(ref m);
+			}
+		}
+
 		private void SetActionEnabled(string name, bool enabled)
 		{
 			Form vMain = MdiParent ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);
