@@ -155,7 +155,7 @@ namespace Enterprise.Tests
 		[Fact]
 		public void CompanySwitchEmptiesListAndFilterAndStopEndsALoad() => TestApp.Ui(() =>
 		{
-			TestApp.Run("ReloadAction");
+			TestApp.Action("ReloadAction").DoExecute();
 			Assert.True(mForm.StopAction.Enabled);
 			mForm.StopAction.DoExecute();
 			Assert.False(mForm.mEERelativeCBListState.IsStopActionEnabled());

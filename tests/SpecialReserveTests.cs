@@ -95,7 +95,7 @@ namespace Enterprise.Tests
 		public void CompanySwitchClearsReloadListsAgainStopEndsLoad() => TestApp.Ui(() =>
 		{
 			ChooseAsset("A-100");
-			TestApp.Run("ReloadAction");
+			TestApp.Action("ReloadAction").DoExecute();
 			Assert.True(mForm.StopAction.Enabled);
 			mForm.StopAction.DoExecute();
 			Assert.False(mForm.mSpecialReserveListState.IsStopActionEnabled());
