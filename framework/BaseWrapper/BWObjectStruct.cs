@@ -14,11 +14,6 @@ namespace BaseWrapper
 			return string.IsNullOrEmpty(ObjectID);
 		}
 
-		public bool IsEqual(BWObjectStruct other)
-		{
-			return other != null && other.ObjectID == ObjectID;
-		}
-
 		protected static DataRow FindRow(string table, string objectId)
 		{
 			DataRow vRow = objectId == null ? null : BosDatabase.Find(table, objectId);

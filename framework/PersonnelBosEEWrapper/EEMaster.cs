@@ -73,7 +73,5 @@ namespace PersonnelBosEEWrapper
 		}
 
 		public string GetOidEmployee() { return (string)mRow["ObjectID"]; }
-		public string GetDepartment() { return Convert.ToString(mRow["Department"]); }
-		public string GetCostCentre() { return Convert.ToString(mRow["CostCentre"]); }
 	}
 }

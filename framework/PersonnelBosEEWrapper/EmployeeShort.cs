@@ -55,7 +55,6 @@ namespace PersonnelBosEEWrapper
 		public string GetSurname() { return mSurname; }
 		public string GetFirstname() { return mFirstname; }
 		public VDate GetJournalizedUntil() { return new VDate(mJournalizedUntil); }
-		public VDate GetWithdrawalDate() { return new VDate(mWithdrawal); }
 
 		// Withdrawn on or before the day.
 		public bool IsWithdrawn(VDate day)

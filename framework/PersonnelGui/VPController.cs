@@ -74,11 +74,6 @@ namespace PersonnelGui
 			mVDate = new VDate(date);
 		}
 
-		public VDate GetmVDate()
-		{
-			return mVDate;
-		}
-
 		public void SetOid(string oid)
 		{
 			mOid = oid;

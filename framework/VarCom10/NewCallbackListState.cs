@@ -46,11 +46,6 @@ namespace VarCom10
 			mLoaded = loaded;
 		}
 
-		public bool IsLoaded()
-		{
-			return mLoaded;
-		}
-
 		public virtual bool CheckCompany()
 		{
 			return mDocumentController.GetCurrentCompany() != null;

@@ -19,16 +19,6 @@ namespace VarCom10
 			mInputRequired = required;
 		}
 
-		public bool IsInputRequired()
-		{
-			return mInputRequired;
-		}
-
-		public int GetMaxLength()
-		{
-			return mMaxLength;
-		}
-
 		// The value of the typed text.
 		public virtual object Parse(string text)
 		{
@@ -65,6 +55,11 @@ namespace VarCom10
 		public void SetShowZero(bool show)
 		{
 			mShowZero = show;
+		}
+
+		public bool IsShowZero()
+		{
+			return mShowZero;
 		}
 
 		public void SetPositiveValuesOnly(bool positive)

@@ -28,11 +28,6 @@ namespace VarCom10
 			return IsValid(row) ? mBos[row] : null;
 		}
 
-		public virtual TData GetSelectedData<TData>()
-		{
-			return default(TData);
-		}
-
 		public void SetSelectedBo(T bo)
 		{
 			if (IsValid())

@@ -68,10 +68,6 @@ namespace VarCom10
 		{
 		}
 
-		public virtual void Leave()
-		{
-		}
-
 		public virtual void FillData()
 		{
 		}
@@ -210,11 +206,6 @@ namespace VarCom10
 		{
 			mChanged = changed;
 			mDocumentController?.UpdateActions();
-		}
-
-		public bool IsChanged()
-		{
-			return mChanged;
 		}
 
 		public void GeneralExceptionHandler(VException e)

@@ -32,6 +32,16 @@ namespace VarCom10
 			mState?.GridGetFormat(col, row, ref format, ref decimalPlaces);
 		}
 
+		// An int column whose formatter hides zero shows it empty.
+		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+		{
+			if (e.RowIndex >= 0 && e.Value is int && (int)e.Value == 0 && Formatter(e.ColumnIndex, e.RowIndex) is VIntCellFormatter vFormatter && !vFormatter.IsShowZero())
+			{
+				e.Value = "";
+			}
+			base.OnCellFormatting(e);
+		}
+
 		private VCellFormatter Formatter(int col, int row)
 		{
 			return mState != null && IsRowIndexValid(row) ? mState.GridGetCellFormatter(col, row) : null;
