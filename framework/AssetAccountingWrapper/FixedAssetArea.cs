@@ -9,8 +9,8 @@ namespace AssetAccountingWrapper
 		internal FixedAssetArea(DataRow row)
 		{
 			ObjectID = (string)row["ObjectID"];
-			DeprStartDate = new VDate(Get(row, "DeprStartDate", DateTime.MinValue));
-			LastDeprDate = new VDate(Get(row, "LastDeprDate", DateTime.MinValue));
+			DeprStartDate = VDate.FromDb(row["DeprStartDate"]);
+			LastDeprDate = VDate.FromDb(row["LastDeprDate"]);
 			ResPeriodInYears = Get(row, "ResPeriodInYears", 0);
 			ResPeriodInMonths = Get(row, "ResPeriodInMonths", 0);
 			FixedAssetGroupArea = new FixedAssetGroupArea(row);

@@ -41,6 +41,18 @@ namespace BaseWrapper
 			return new VDate(EMPTYDATE);
 		}
 
+		// The day of a data-file value: empty for no value.
+		public static VDate FromDb(object value)
+		{
+			return value is DateTime ? new VDate((DateTime)value) : new VDate(EMPTYDATE);
+		}
+
+		// The data-file value of the day: none for an empty day.
+		public object ToDb()
+		{
+			return IsEmpty() ? (object)DBNull.Value : mValue.Value;
+		}
+
 		public bool IsEmpty()
 		{
 			return mValue == null;

@@ -27,7 +27,7 @@ namespace PReportsWrapper
 
 		protected VDate Date(string column)
 		{
-			return mRow == null || mRow[column] is DBNull ? new VDate(VDate.EMPTYDATE) : new VDate((DateTime)mRow[column]);
+			return VDate.FromDb(mRow?[column]);
 		}
 
 		protected int Int(string column)

@@ -29,7 +29,7 @@ namespace PersonnelBosEEWrapper
 		// The start of the employment.
 		public VDate GetValidFrom()
 		{
-			return mRow["EntryDate"] is DBNull ? new VDate(VDate.EMPTYDATE) : new VDate((DateTime)mRow["EntryDate"]);
+			return VDate.FromDb(mRow["EntryDate"]);
 		}
 
 		public static EEMaster Get(string oid)

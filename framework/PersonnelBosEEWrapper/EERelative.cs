@@ -33,20 +33,10 @@ namespace PersonnelBosEEWrapper
 			mObjectID = (string)row["ObjectID"];
 			mRoot.SetEmployeeShort(EmployeeShort.Get(mObjectID));
 			mTP = new RelativeTP(row);
-			mEffectiveFrom = Date(row, "EffectiveFrom");
-			mEffectiveUntil = Date(row, "EffectiveUntil");
-			mValidFrom = Date(row, "ValidFrom");
-			mValidUntil = Date(row, "ValidUntil");
-		}
-
-		private static VDate Date(DataRow row, string column)
-		{
-			return row[column] is DBNull ? new VDate(VDate.EMPTYDATE) : new VDate((DateTime)row[column]);
-		}
-
-		private static object Db(VDate date)
-		{
-			return date == null || date.IsEmpty() ? (object)DBNull.Value : date.ToDateTime();
+			mEffectiveFrom = VDate.FromDb(row["EffectiveFrom"]);
+			mEffectiveUntil = VDate.FromDb(row["EffectiveUntil"]);
+			mValidFrom = VDate.FromDb(row["ValidFrom"]);
+			mValidUntil = VDate.FromDb(row["ValidUntil"]);
 		}
 
 		public bool IsNew() { return mRelativeKey == null; }
@@ -202,8 +192,8 @@ namespace PersonnelBosEEWrapper
 			vRow["VersionID"] = BosDatabase.NewObjectID();
 			vRow["RelativeKey"] = mRelativeKey;
 			vRow["ObjectID"] = mObjectID;
-			vRow["ValidFrom"] = Db(validFrom);
-			vRow["ValidUntil"] = Db(validUntil);
+			vRow["ValidFrom"] = validFrom.ToDb();
+			vRow["ValidUntil"] = validUntil.ToDb();
 			vRow["EffectiveFrom"] = DateTime.Today;
 			values.Write(vRow);
 			Versions().Rows.Add(vRow);
@@ -235,7 +225,7 @@ namespace PersonnelBosEEWrapper
 			{
 				DataRow vOld = Versions().Select("VersionID = '" + mVersionID + "'")[0];
 				vOld["EffectiveUntil"] = DateTime.Today;
-				VDate vOldFrom = Date(vOld, "ValidFrom");
+				VDate vOldFrom = VDate.FromDb(vOld["ValidFrom"]);
 				if (vOldFrom.op_LessThan(mValidFrom))
 				{
 					Insert(vOldFrom, mValidFrom.AddDay(-1), new RelativeTP(vOld));

@@ -30,8 +30,8 @@ namespace PersonnelBosEEWrapper
 			mPersonnelNumber = (int)row["PersonnelNumber"];
 			mSurname = (string)row["Surname"];
 			mFirstname = (string)row["Firstname"];
-			mJournalizedUntil = row["JournalizedUntil"] is DBNull ? new VDate(VDate.EMPTYDATE) : new VDate((DateTime)row["JournalizedUntil"]);
-			mWithdrawal = row["WithdrawalDate"] is DBNull ? new VDate(VDate.EMPTYDATE) : new VDate((DateTime)row["WithdrawalDate"]);
+			mJournalizedUntil = VDate.FromDb(row["JournalizedUntil"]);
+			mWithdrawal = VDate.FromDb(row["WithdrawalDate"]);
 		}
 
 		public static EmployeeShort Get(string oid)

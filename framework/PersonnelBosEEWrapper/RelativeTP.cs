@@ -58,11 +58,6 @@ namespace PersonnelBosEEWrapper
 			return row[column] is DBNull ? "" : (string)row[column];
 		}
 
-		private static VDate Date(DataRow row, string column)
-		{
-			return row[column] is DBNull ? new VDate(VDate.EMPTYDATE) : new VDate((DateTime)row[column]);
-		}
-
 		private static string StateText(string oid, string column)
 		{
 			DataRow vState = oid == "" ? null : BosDatabase.Find("State", oid);
@@ -81,9 +76,9 @@ namespace PersonnelBosEEWrapper
 			mNationality = StateText(mOidNationality, "Nationality");
 			mTin = Text(row, "Tin");
 			mAscendingSequence = row["AscendingSequence"] is DBNull ? 0 : (int)row["AscendingSequence"];
-			mDateOfBirth = Date(row, "DateOfBirth");
+			mDateOfBirth = VDate.FromDb(row["DateOfBirth"]);
 			mFlagCalculation = (FlagCalculationEnum)(int)row["FlagCalculation"];
-			mCAPaymentUntil = Date(row, "CAPaymentUntil");
+			mCAPaymentUntil = VDate.FromDb(row["CAPaymentUntil"]);
 			mChildAllowStatus = (ChildAllowStatusEnum)(int)row["ChildAllowStatus"];
 			mDoPayment = (bool)row["DoPayment"];
 			mCACertificate = (bool)row["CACertificate"];
@@ -101,9 +96,9 @@ namespace PersonnelBosEEWrapper
 			row["NationalityOid"] = mOidNationality;
 			row["Tin"] = mTin;
 			row["AscendingSequence"] = mAscendingSequence;
-			row["DateOfBirth"] = mDateOfBirth.IsEmpty() ? (object)DBNull.Value : mDateOfBirth.ToDateTime();
+			row["DateOfBirth"] = mDateOfBirth.ToDb();
 			row["FlagCalculation"] = (int)mFlagCalculation;
-			row["CAPaymentUntil"] = mCAPaymentUntil.IsEmpty() ? (object)DBNull.Value : mCAPaymentUntil.ToDateTime();
+			row["CAPaymentUntil"] = mCAPaymentUntil.ToDb();
 			row["ChildAllowStatus"] = (int)mChildAllowStatus;
 			row["DoPayment"] = mDoPayment;
 			row["CACertificate"] = mCACertificate;
