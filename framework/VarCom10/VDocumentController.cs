@@ -48,7 +48,6 @@ namespace VarCom10
 			mState = state;
 			mDocument?.SetActivePageIndex(state.GetPageIndex());
 			Run(state.Initialize);
-			UpdateActions();
 		}
 
 		// Fills the company choice; a change of the company goes to the current state.
