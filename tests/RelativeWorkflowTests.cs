@@ -21,12 +21,7 @@ namespace Enterprise.Tests
 			TestApp.Ui(() =>
 			{
 				mForm = TestApp.Open(() => new TVEERelativeForm());
-				mMessages = new List<string>();
-				TVMessageDialog.Answer = (message, buttons) =>
-				{
-					mMessages.Add(message);
-					return buttons == MessageBoxButtons.OK ? DialogResult.OK : mAnswer;
-				};
+				mMessages = TestApp.AnswerDialogs(() => mAnswer);
 			});
 		}
 

@@ -138,11 +138,17 @@ namespace Enterprise.Tests
 		// The messages the program showed; the dialogs are answered with the given result.
 		public static System.Collections.Generic.List<string> AnswerDialogs(DialogResult answer)
 		{
+			return AnswerDialogs(() => answer);
+		}
+
+		// The same, with the result the test gives at the time; a message with only OK is answered OK.
+		public static System.Collections.Generic.List<string> AnswerDialogs(Func<DialogResult> answer)
+		{
 			System.Collections.Generic.List<string> vMessages = new System.Collections.Generic.List<string>();
 			TVMessageDialog.Answer = (message, buttons) =>
 			{
 				vMessages.Add(message);
-				return answer;
+				return buttons == MessageBoxButtons.OK ? DialogResult.OK : answer();
 			};
 			return vMessages;
 		}
