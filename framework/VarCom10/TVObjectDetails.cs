@@ -30,7 +30,7 @@ namespace VarCom10
 		{
 			if (!string.IsNullOrEmpty(SlaveComponentName))
 			{
-				Control[] vSlaves = FindSlave();
+				Control[] vSlaves = FindForm()?.Controls.Find(SlaveComponentName, true) ?? FindSlave();
 				if (vSlaves.Length > 0 && vSlaves[0] is TVObjectDetails vSlave && vSlave != this)
 				{
 					vSlave.SendMessage(message, parameter);
