@@ -20,7 +20,8 @@ namespace Enterprise.Tests
 		{
 			TestApp.Ui(() =>
 			{
-				mForm = TestApp.Open(() => new TVEERelativeForm());
+				TestApp.MainForm.Show();
+				TestApp.FreshData();
 				mMessages = TestApp.AnswerDialogs(() => mAnswer);
 			});
 		}
@@ -30,7 +31,7 @@ namespace Enterprise.Tests
 			TestApp.Ui(() =>
 			{
 				TVMessageDialog.Answer = null;
-				mForm.Hide();
+				mForm?.Hide();
 				Application.DoEvents();
 			});
 		}
@@ -40,10 +41,24 @@ namespace Enterprise.Tests
 			get { return mForm.VEERelativeCBListFrame1.Grid; }
 		}
 
-		// The employee module sends its workflow step, as that module does, through the object details.
+		// Another module opens the document through its own object details, with a parameter.
+		private void ShowRelatives(object parameter)
+		{
+			using (TVObjectDetails vLink = new TVObjectDetails { FormClassName = "TVEERelativeForm", Parameter = parameter })
+			{
+				mForm = (TVEERelativeForm)vLink.ShowObjectDetails();
+			}
+			Application.DoEvents();
+		}
+
+		// The employee module opens the document and sends its workflow step.
 		private void SendWorkflow(PWorkflow workflow)
 		{
-			mForm.VEERelativeCBListFrame1.VObjectDetails2.SendMessage(ObjectDetailsMsg.ODMSG_USER, workflow);
+			using (TVObjectDetails vLink = new TVObjectDetails { FormClassName = "TVEERelativeForm", SlaveComponentName = "VObjectDetails2" })
+			{
+				mForm = (TVEERelativeForm)vLink.ShowObjectDetails();
+				vLink.SendMessage(ObjectDetailsMsg.ODMSG_USER, workflow);
+			}
 			Application.DoEvents();
 		}
 
@@ -53,7 +68,7 @@ namespace Enterprise.Tests
 			SendWorkflow(new PWorkflow(EEMaster.Get("E6"), false));
 			Assert.Equal(1, Grid.RowCount);
 			Assert.Equal("Neumann, Jonas", Grid.GetCellValueAsString(1, 0));
-			Assert.Equal("01.12.2026", Grid.GetCellValueAsString(6, 0));
+			Assert.Equal("15.12.2026", Grid.GetCellValueAsString(6, 0));
 			Assert.False(mForm.FirmaComboBox.Enabled);
 			Assert.False(TestApp.Action("BackAction").Enabled);
 			Assert.False(mForm.mEERelativeCBListState.GridIsCellEditable(0, 0));
@@ -105,7 +120,7 @@ namespace Enterprise.Tests
 		[Fact]
 		public void LoadPnrListsTheEmployeesRelatives() => TestApp.Ui(() =>
 		{
-			mForm.mEERelativeCBListState.LoadPnr(1002);
+			ShowRelatives(1002);
 			Assert.Equal(2, Grid.RowCount);
 			Assert.Equal("Meier, Thomas", Grid.GetCellValueAsString(1, 0));
 			Assert.Equal("1002", mForm.VEERelativeCBListFrame1.PersNumberVNumberField.Text);

@@ -19,7 +19,8 @@ namespace Enterprise.Tests
 		{
 			TestApp.Ui(() =>
 			{
-				mForm = TestApp.Open(() => new TVSpecialReserveForm());
+				TestApp.MainForm.Show();
+				TestApp.FreshData();
 				mMessages = TestApp.AnswerDialogs(DialogResult.OK);
 			});
 		}
@@ -29,15 +30,19 @@ namespace Enterprise.Tests
 			TestApp.Ui(() =>
 			{
 				TVMessageDialog.Answer = null;
-				mForm.Hide();
+				mForm?.Hide();
 				Application.DoEvents();
 			});
 		}
 
-		// The fixed-asset module opens this document for one asset.
+		// The fixed-asset module opens this document, or brings the open one to the front, for one asset.
 		private void SendAsset(string oid)
 		{
-			mForm.VSpecialReserveListFrame1.SlaveToSpecResObjectDetails.SendMessage(ObjectDetailsMsg.ODMSG_USER + 1, oid);
+			using (TVObjectDetails vLink = new TVObjectDetails { FormClassName = "TVSpecialReserveForm", SlaveComponentName = "SlaveToSpecResObjectDetails", UseExisting = true })
+			{
+				mForm = (TVSpecialReserveForm)vLink.ShowObjectDetails();
+				vLink.SendMessage(ObjectDetailsMsg.ODMSG_USER + 1, oid);
+			}
 			TestApp.WaitFor(() => !mForm.mSpecialReserveListState.IsStopActionEnabled());
 		}
 
@@ -75,6 +80,8 @@ namespace Enterprise.Tests
 			TestApp.Run("DetailAction");
 			SendAsset("C1-FA2");
 			Assert.Equal("Die Anlage kann nur in der Liste der Sonderposten gewechselt werden.", Assert.Single(mMessages));
+			Assert.Single(TestApp.MainForm.MdiChildren, f => f is TVSpecialReserveForm && f.Visible);
+			Assert.Same(mForm, TestApp.MainForm.ActiveMdiChild);
 			Assert.Equal("A-100", mForm.VSpecialReserveListFrame1.CodeEditPanel.Text);
 		});
 	}

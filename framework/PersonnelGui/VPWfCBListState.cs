@@ -52,6 +52,15 @@ namespace PersonnelGui
 		{
 		}
 
+		// Another module opens the list for one personnel number.
+		public override void SetParameter(object parameter)
+		{
+			if (parameter is int vPnr)
+			{
+				LoadPnr(vPnr);
+			}
+		}
+
 		public virtual void CreateFromWorkflow()
 		{
 		}

@@ -25,12 +25,15 @@ namespace VarCom10
 
 		public event MasterMessageEvent OnReceiveMessage;
 
+		// The document that ShowObjectDetails opened or found: messages go to its slave component.
+		private TVDocument mDocument;
+
 		// Delivers a message sent by another module.
 		public void SendMessage(int message, object parameter)
 		{
 			if (!string.IsNullOrEmpty(SlaveComponentName))
 			{
-				Control[] vSlaves = FindForm()?.Controls.Find(SlaveComponentName, true) ?? FindSlave();
+				Control[] vSlaves = (mDocument ?? FindForm())?.Controls.Find(SlaveComponentName, true) ?? FindSlave();
 				if (vSlaves.Length > 0 && vSlaves[0] is TVObjectDetails vSlave && vSlave != this)
 				{
 					vSlave.SendMessage(message, parameter);
@@ -50,8 +53,9 @@ namespace VarCom10
 			return vTop.Controls.Find(SlaveComponentName, true);
 		}
 
-		// Opens the form named by FormClassName. A form of another module that returns OK has changed its
-		// objects: the owner gets ODMSG_OBJECTCHANGED.
+		// Opens the form named by FormClassName, or with UseExisting brings its open document to the front; the
+		// document gets the Parameter. A form of another module that returns OK has changed its objects: the
+		// owner gets ODMSG_OBJECTCHANGED.
 		public Form ShowObjectDetails()
 		{
 			Type vType = null;
@@ -70,11 +74,25 @@ namespace VarCom10
 				TVMessageDialog.ShowMessage("Das Formular " + FormClassName + " ist nicht vorhanden.");
 				return null;
 			}
-			Form vForm = (Form)Activator.CreateInstance(vType);
+			mDocument = null;
+			foreach (Form vOpen in Application.OpenForms)
+			{
+				if (UseExisting && vOpen.GetType() == vType && vOpen.Visible)
+				{
+					mDocument = vOpen as TVDocument;
+				}
+			}
+			Form vForm = mDocument ?? (Form)Activator.CreateInstance(vType);
 			if (vForm is TVDocument vDocument)
 			{
-				vDocument.Initialize();
-				vDocument.Show();
+				if (mDocument == null)
+				{
+					vDocument.Initialize();
+					vDocument.Show();
+				}
+				vDocument.Activate();
+				vDocument.GetDocumentController()?.GetState()?.SetParameter(Parameter);
+				mDocument = vDocument;
 				return vDocument;
 			}
 			if (vForm.ShowDialog(FindForm()) == DialogResult.OK)

@@ -54,6 +54,11 @@ namespace VarCom10
 			return mDocumentController != null && mDocumentController.GetState() == this;
 		}
 
+		// The parameter with which another module opened the document (TVObjectDetails.Parameter).
+		public virtual void SetParameter(object parameter)
+		{
+		}
+
 		public virtual string GetId()
 		{
 			return GetType().Name;
