@@ -137,6 +137,18 @@ namespace Enterprise.Tests
 		});
 
 		[Fact]
+		public void EnterInTheTypeDialogTakesTheHighlightedType() => TestApp.Ui(() =>
+		{
+			TestApp.WhenShown<TVSelectSpecResTransactionTypeForm>(f =>
+			{
+				f.TransactionTypesGrid.CurrentCell = f.TransactionTypesGrid.Rows[2].Cells[0];
+				TestApp.PressKey(f.TransactionTypesGrid, Keys.Enter, '\r');
+			});
+			TestApp.Run("NewAction");
+			Assert.Equal("Auflösung", Detail.TypeLabel.Text);
+		});
+
+		[Fact]
 		public void IncreaseIsBookedAndAccumulated() => TestApp.Ui(() =>
 		{
 			NewTransaction(0);
@@ -175,6 +187,46 @@ namespace Enterprise.Tests
 			Assert.Equal(6250m, mForm.mSpecialReserveTransactionsState.GetSpecialReserve().TotalConsumption);
 			Assert.Equal(5, Page.Grid.RowCount);
 			Assert.Equal(51750m, Cell(11, 4));
+		});
+
+		[Fact]
+		public void AnyPeriodCellCanBeEditedAndTheAllocationSwitchedDuringTheEdit() => TestApp.Ui(() =>
+		{
+			NewTransaction(3);
+			TestApp.Click(Detail.AllocationCheckBox);
+			Detail.PeriodsGrid.Focus();
+			Application.DoEvents();
+			Detail.PeriodsGrid.CurrentCell = Detail.PeriodsGrid.Rows[5].Cells[1];
+			Assert.Equal(5, Detail.PeriodsGrid.CurrentCell.RowIndex);
+			Assert.True(Detail.PeriodsGrid.IsCurrentCellInEditMode);
+			Detail.PeriodsGrid.EditingControl.Text = "250";
+			TestApp.Click(Detail.AllocationCheckBox);
+			Assert.True(Detail.AllocationCheckBox.Checked);
+			Assert.Equal(13, Detail.PeriodsGrid.RowCount);
+			Assert.Equal(0m, Detail.PeriodsGrid.GetCellValueAsFixed(1, 12).ToDecimal());
+		});
+
+		[Fact]
+		public void SaveTakesThePeriodCellBeingEditedInGermanFormUnderAnyLocale() => TestApp.Ui(() =>
+		{
+			System.Globalization.CultureInfo vCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+			try
+			{
+				NewTransaction(3);
+				TestApp.Click(Detail.AllocationCheckBox);
+				Detail.PeriodsGrid.CurrentCell = Detail.PeriodsGrid.Rows[0].Cells[1];
+				Assert.True(Detail.PeriodsGrid.IsCurrentCellInEditMode || Detail.PeriodsGrid.BeginEdit(false));
+				Detail.PeriodsGrid.EditingControl.Text = "50,5";
+				Save();
+				Assert.Empty(mMessages);
+				Assert.Equal(5, Page.Grid.RowCount);
+				Assert.Equal(51949.5m, Cell(11, 4));
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = vCulture;
+			}
 		});
 
 		[Fact]

@@ -174,6 +174,18 @@ namespace Enterprise.Tests
 			Application.DoEvents();
 		}
 
+		// The user presses a key in the control: its key-down, character and key-up go through the message loop.
+		public static void PressKey(Control control, Keys key, char character)
+		{
+			Type vXplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+			Type vMsg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+			System.Reflection.MethodInfo vPost = vXplatUI.GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new[] { typeof(IntPtr), vMsg, typeof(IntPtr), typeof(IntPtr) }, null);
+			foreach (Tuple<int, int> vMessage in new[] { Tuple.Create(0x100, (int)key), Tuple.Create(0x102, (int)character), Tuple.Create(0x101, (int)key) })
+			{
+				vPost.Invoke(null, new object[] { control.Handle, Enum.ToObject(vMsg, vMessage.Item1), (IntPtr)vMessage.Item2, IntPtr.Zero });
+			}
+		}
+
 		// The user types (or picks) the text into the grid cell and leaves it.
 		public static void EditCell(DataGridView grid, int col, int row, string text)
 		{

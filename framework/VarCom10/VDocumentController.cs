@@ -206,10 +206,21 @@ namespace VarCom10
 		{
 			Run(() =>
 			{
+				EndEdits(mDocument);
 				mState.RetrieveData();
 				mState.CheckValues();
 				mState.Save();
 			});
+		}
+
+		// A cell that is still being edited goes into the save: the document's grids end their edits.
+		private static void EndEdits(Control parent)
+		{
+			foreach (Control vControl in parent.Controls)
+			{
+				(vControl as DataGridView)?.EndEdit();
+				EndEdits(vControl);
+			}
 		}
 
 		public void Create()

@@ -12,6 +12,7 @@ namespace VarCom10
 	public class VGrid : DataGridView
 	{
 		protected static readonly CultureInfo sCulture = CultureInfo.GetCultureInfo("de-DE");
+		private bool mEntered;
 
 		public VGrid()
 		{
@@ -44,6 +45,7 @@ namespace VarCom10
 		// Leaves one empty row.
 		public virtual void Empty()
 		{
+			HideInplaceEdit();
 			Rows.Clear();
 			if (ColumnCount > 0)
 			{
@@ -292,6 +294,11 @@ namespace VarCom10
 			base.OnCellValidating(e);
 		}
 
+		internal void ParseCell(DataGridViewCellParsingEventArgs e)
+		{
+			OnCellParsing(e);
+		}
+
 		protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
 		{
 			if (OnCellValidate != null && e.Value != null)
@@ -300,6 +307,33 @@ namespace VarCom10
 				e.ParsingApplied = true;
 			}
 			base.OnCellParsing(e);
+		}
+
+		// Mono raises Enter again when the grid takes the focus back from its own editing control: only the first
+		// Enter after a Leave enters the grid.
+		protected override void OnEnter(EventArgs e)
+		{
+			if (!mEntered)
+			{
+				mEntered = true;
+				base.OnEnter(e);
+			}
+		}
+
+		protected override void OnLeave(EventArgs e)
+		{
+			mEntered = false;
+			base.OnLeave(e);
+		}
+
+		// Enter moves on to the next cell only from an edit with AdvanceOnEnter; else the current cell stays.
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter && !(AdvanceOnEnter && IsCurrentCellInEditMode))
+			{
+				return false;
+			}
+			return base.ProcessDataGridViewKey(e);
 		}
 
 		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)

@@ -11,6 +11,7 @@ namespace VSpecialReserveType
 	public class TVSpecialReserveTypeForm : Form
 	{
 		public readonly DataGridView Grid = new DataGridView();
+		public readonly Button NewButton = new Button();
 		public readonly Button SaveButton = new Button();
 		public readonly Button CloseButton = new Button();
 		private bool mSaved;
@@ -23,8 +24,11 @@ namespace VSpecialReserveType
 			DataTable vTypes = BosDatabase.Table("SpecialReserveType");
 			vTypes.TableNewRow += TypesTableNewRow;
 			Grid.Dock = DockStyle.Fill;
+			Grid.AllowUserToAddRows = false;
 			Grid.DataSource = vTypes;
 			Grid.DataBindingComplete += delegate { Grid.Columns["ObjectID"].Visible = false; };
+			NewButton.Text = "Neu";
+			NewButton.Click += delegate { vTypes.Rows.Add(vTypes.NewRow()); };
 			SaveButton.Text = "Speichern";
 			SaveButton.Click += SaveButtonClick;
 			CloseButton.Text = "Schließen";
@@ -32,6 +36,7 @@ namespace VSpecialReserveType
 			FlowLayoutPanel vButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
 			vButtons.Controls.Add(CloseButton);
 			vButtons.Controls.Add(SaveButton);
+			vButtons.Controls.Add(NewButton);
 			Controls.Add(Grid);
 			Controls.Add(vButtons);
 			FormClosing += delegate
