@@ -140,6 +140,16 @@ namespace Enterprise.Tests
 		});
 
 		[Fact]
+		public void StepsShowEachMessagesOwnRecord() => TestApp.Ui(() =>
+		{
+			Search("01.11.2026", "30.11.2026");
+			TestApp.Run("DetailAction");
+			Assert.Equal(new[] { "12345678", "20261103", "01.11.2026", "Werk Nord", "Frau Berger" }, new[] { Detail.DsbdBbnrabsenderVEdit.Text, Detail.DsbdDatumerstellungVEdit.Text, Detail.DsbdDatumereignisVDateField.Text, Detail.DsbdName2VEdit.Text, Detail.DsbdNameansprecherVEdit.Text });
+			TestApp.Run("NextAction");
+			Assert.Equal(new[] { "12345678", "20261110", "02.11.2026", "Werk Süd", "Herr Wagner" }, new[] { Detail.DsbdBbnrabsenderVEdit.Text, Detail.DsbdDatumerstellungVEdit.Text, Detail.DsbdDatumereignisVDateField.Text, Detail.DsbdName2VEdit.Text, Detail.DsbdNameansprecherVEdit.Text });
+		});
+
+		[Fact]
 		public void DetailOfARecordWithoutBlockHidesItsPanel() => TestApp.Ui(() =>
 		{
 			Search("01.11.2026", "30.11.2026");
@@ -157,6 +167,8 @@ namespace Enterprise.Tests
 			TestApp.Run("DetailAction");
 			Assert.True(Detail.DsakVPanel.Visible);
 			Assert.Equal("DSAK", Detail.DsakKennungVEdit.Text);
+			Assert.Equal("AZ-1105", Detail.DsakAzvuVEdit.Text);
+			Assert.All(new[] { Detail.DsakDbdlVPanel, Detail.DsakDbgdVPanel, Detail.DsakDbkoVPanel, Detail.DsakDbslVPanel, Detail.DsakDbwuVPanel }, b => Assert.True(b.Top >= Detail.DsakKennzstVEdit.Bottom));
 			Assert.Equal(1, Detail.DsakGdVNumberField.GetInt());
 			foreach (TVPanel vBlock in new[] { Detail.DsakDbdlVPanel, Detail.DsakDbgdVPanel, Detail.DsakDbkoVPanel, Detail.DsakDbslVPanel, Detail.DsakDbwuVPanel })
 			{
@@ -167,6 +179,7 @@ namespace Enterprise.Tests
 			Assert.False(TestApp.Action("FirstAction").Enabled);
 
 			TestApp.Run("NextAction");
+			Assert.Equal("AZ-1112", Detail.DsakAzvuVEdit.Text);
 			foreach (TVPanel vBlock in new[] { Detail.DsakDbdlVPanel, Detail.DsakDbgdVPanel, Detail.DsakDbkoVPanel, Detail.DsakDbslVPanel, Detail.DsakDbwuVPanel })
 			{
 				Assert.False(vBlock.Visible);

@@ -288,6 +288,7 @@ namespace VERMessage
 			DsbdDbpaVPanel.Dock = DockStyle.None;
 			DsbdDbpaVPanel.Top = DsbdVPanel.Height;
 			DsbdVPanel.Height += DsbdDbpaVPanel.Height;
+			DsakVPanel.Padding = new Padding(0, DsakVPanel.Height, 0, 0);
 			foreach (TVPanel vBlock in new[] { DsakDbwuVPanel, DsakDbslVPanel, DsakDbkoVPanel, DsakDbgdVPanel, DsakDbdlVPanel })
 			{
 				vBlock.Dock = DockStyle.Top;
