@@ -100,6 +100,32 @@ namespace Enterprise.Tests
 		});
 
 		[Fact]
+		public void FlagsAreSetWithXAndClearedWithEmptyText() => TestApp.Ui(() =>
+		{
+			Search("Meier");
+			TestApp.EditCell(Grid, 18, 0, "X");
+			Assert.False(Grid.IsCurrentCellInEditMode);
+			Assert.True(Grid.GetCellValueAsBool(18, 0));
+			TestApp.Run("SaveAction");
+			Assert.Contains(Versions("Julia"), v => (bool)v["DoPayment"]);
+			Search("Meier");
+			Assert.Equal("X", Grid.GetCellValueAsString(18, 0));
+			TestApp.EditCell(Grid, 18, 0, "");
+			Assert.False(Grid.GetCellValueAsBool(18, 0));
+		});
+
+		[Fact]
+		public void ReloadDiscardsTheChangeAndDisablesSave() => TestApp.Ui(() =>
+		{
+			Search("Meier");
+			TestApp.EditCell(Grid, 2, 0, "Meier-Lang");
+			Assert.True(TestApp.Action("SaveAction").Enabled);
+			Search("Meier");
+			Assert.Equal("Meier", Grid.GetCellValueAsString(2, 0));
+			Assert.False(TestApp.Action("SaveAction").Enabled);
+		});
+
+		[Fact]
 		public void StateAndNationalityByDialogOrTypedName() => TestApp.Ui(() =>
 		{
 			Search("Meier");

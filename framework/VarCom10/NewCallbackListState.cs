@@ -61,6 +61,7 @@ namespace VarCom10
 			mSelectOid = vSelected == null || vSelected.IsNew() ? null : vSelected.ObjectID;
 			StopCallback();
 			ClearBos();
+			SetChanged(false);
 			try
 			{
 				mCallback = GetCallback();
