@@ -70,6 +70,16 @@ namespace Enterprise.Tests
 		});
 
 		[Fact]
+		public void SenderListKeepsItsFontsItemHeight() => TestApp.Ui(() =>
+		{
+			using (ComboBox vPlain = new ComboBox { Font = List.DEUVSenderVComboBox.Font })
+			{
+				Assert.True(vPlain.ItemHeight > 13);
+				Assert.Equal(vPlain.ItemHeight, ((ComboBox)List.DEUVSenderVComboBox).ItemHeight);
+			}
+		});
+
+		[Fact]
 		public void SenderGivesItsNumbersAndAccountMessagesTakeAHealthFund() => TestApp.Ui(() =>
 		{
 			List.DEUVSenderVComboBox.SelectedIndex = 1;

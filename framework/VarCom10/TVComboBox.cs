@@ -16,6 +16,14 @@ namespace VarCom10
 		public bool Required { get; set; }
 		public Color RequiredColor { get; set; }
 
+		// The designer's fixed item height is taken but not applied: Mono would draw the list at that height
+		// against a taller font. The items keep the height of the font.
+		public new int ItemHeight
+		{
+			get { return base.ItemHeight; }
+			set { }
+		}
+
 		public int ItemIndex
 		{
 			get { return SelectedIndex; }
