@@ -294,6 +294,7 @@ namespace VarCom10
 			base.OnCellValidating(e);
 		}
 
+		// The parsing of a cell's edited text, asked by the cell itself (VDataGridEditCell).
 		internal void ParseCell(DataGridViewCellParsingEventArgs e)
 		{
 			OnCellParsing(e);
