@@ -44,6 +44,17 @@ namespace Enterprise.Tests
 			get { return mForm.VERMessageDetailFrame1; }
 		}
 
+		private TVPanel[] DsakBlocks
+		{
+			get { return new[] { Detail.DsakDbdlVPanel, Detail.DsakDbgdVPanel, Detail.DsakDbkoVPanel, Detail.DsakDbslVPanel, Detail.DsakDbwuVPanel }; }
+		}
+
+		// The DSBD fields that tell one message from another.
+		private string[] DsbdValues()
+		{
+			return new[] { Detail.DsbdBbnrabsenderVEdit.Text, Detail.DsbdDatumerstellungVEdit.Text, Detail.DsbdDatumereignisVDateField.Text, Detail.DsbdName2VEdit.Text, Detail.DsbdNameansprecherVEdit.Text };
+		}
+
 		private void ChooseType(int index)
 		{
 			List.ERMessageTypeVComboBox.SelectedIndex = index;
@@ -154,9 +165,9 @@ namespace Enterprise.Tests
 		{
 			Search("01.11.2026", "30.11.2026");
 			TestApp.Run("DetailAction");
-			Assert.Equal(new[] { "12345678", "20261103", "01.11.2026", "Werk Nord", "Frau Berger" }, new[] { Detail.DsbdBbnrabsenderVEdit.Text, Detail.DsbdDatumerstellungVEdit.Text, Detail.DsbdDatumereignisVDateField.Text, Detail.DsbdName2VEdit.Text, Detail.DsbdNameansprecherVEdit.Text });
+			Assert.Equal(new[] { "12345678", "20261103", "01.11.2026", "Werk Nord", "Frau Berger" }, DsbdValues());
 			TestApp.Run("NextAction");
-			Assert.Equal(new[] { "12345678", "20261110", "02.11.2026", "Werk Süd", "Herr Wagner" }, new[] { Detail.DsbdBbnrabsenderVEdit.Text, Detail.DsbdDatumerstellungVEdit.Text, Detail.DsbdDatumereignisVDateField.Text, Detail.DsbdName2VEdit.Text, Detail.DsbdNameansprecherVEdit.Text });
+			Assert.Equal(new[] { "12345678", "20261110", "02.11.2026", "Werk Süd", "Herr Wagner" }, DsbdValues());
 		});
 
 		[Fact]
@@ -178,9 +189,9 @@ namespace Enterprise.Tests
 			Assert.True(Detail.DsakVPanel.Visible);
 			Assert.Equal("DSAK", Detail.DsakKennungVEdit.Text);
 			Assert.Equal("AZ-1105", Detail.DsakAzvuVEdit.Text);
-			Assert.All(new[] { Detail.DsakDbdlVPanel, Detail.DsakDbgdVPanel, Detail.DsakDbkoVPanel, Detail.DsakDbslVPanel, Detail.DsakDbwuVPanel }, b => Assert.True(b.Top >= Detail.DsakKennzstVEdit.Bottom));
+			Assert.All(DsakBlocks, b => Assert.True(b.Top >= Detail.DsakKennzstVEdit.Bottom));
 			Assert.Equal(1, Detail.DsakGdVNumberField.GetInt());
-			foreach (TVPanel vBlock in new[] { Detail.DsakDbdlVPanel, Detail.DsakDbgdVPanel, Detail.DsakDbkoVPanel, Detail.DsakDbslVPanel, Detail.DsakDbwuVPanel })
+			foreach (TVPanel vBlock in DsakBlocks)
 			{
 				Assert.True(vBlock.Visible);
 			}
@@ -190,7 +201,7 @@ namespace Enterprise.Tests
 
 			TestApp.Run("NextAction");
 			Assert.Equal("AZ-1112", Detail.DsakAzvuVEdit.Text);
-			foreach (TVPanel vBlock in new[] { Detail.DsakDbdlVPanel, Detail.DsakDbgdVPanel, Detail.DsakDbkoVPanel, Detail.DsakDbslVPanel, Detail.DsakDbwuVPanel })
+			foreach (TVPanel vBlock in DsakBlocks)
 			{
 				Assert.False(vBlock.Visible);
 			}

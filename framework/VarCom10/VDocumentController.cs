@@ -218,7 +218,7 @@ namespace VarCom10
 		{
 			foreach (Control vControl in parent.Controls)
 			{
-				(vControl as DataGridView)?.EndEdit();
+				(vControl as VGrid)?.HideInplaceEdit();
 				EndEdits(vControl);
 			}
 		}
