@@ -134,6 +134,9 @@ namespace Enterprise.Tests
 			Assert.Equal("03.11.2026", List.Grid.GetCellValueAsString(3, 0));
 			Assert.Equal("versendet", List.Grid.GetCellValueAsString(6, 0));
 			Assert.Equal("quittiert", List.Grid.GetCellValueAsString(6, 1));
+			// the second was created on the last day of the filter, after midnight
+			Search("01.11.2026", "10.11.2026");
+			Assert.Equal(2, List.Grid.RowCount);
 
 			ChooseType(1);
 			Search("01.11.2026", "30.11.2026");

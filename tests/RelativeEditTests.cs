@@ -115,6 +115,16 @@ namespace Enterprise.Tests
 		});
 
 		[Fact]
+		public void PickListCellsTakeTheTypedBeginningAndClearWithEmptyText() => TestApp.Ui(() =>
+		{
+			Search("Schmidt");
+			TestApp.EditCell(Grid, 9, 1, "d");
+			Assert.Equal("divers", Grid.GetCellValueAsString(9, 1));
+			TestApp.EditCell(Grid, 9, 1, " ");
+			Assert.Equal("", Grid.GetCellValueAsString(9, 1));
+		});
+
+		[Fact]
 		public void ReloadDiscardsTheChangeAndDisablesSave() => TestApp.Ui(() =>
 		{
 			Search("Meier");

@@ -75,6 +75,10 @@ namespace AssetAccountingWrapper
 			List<SpecialReserve> vList = new List<SpecialReserve>();
 			foreach (DataRow vRow in BosDatabase.Table("SpecialReserve").Select("FixedAssetOid = '" + fixedAsset.ObjectID + "'", "Name"))
 			{
+				if (maxHits > 0 && vList.Count == maxHits)
+				{
+					break;
+				}
 				vList.Add(new SpecialReserve(vRow));
 			}
 			return new SpecialReserveCallback(vList);

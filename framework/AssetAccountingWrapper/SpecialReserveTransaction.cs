@@ -124,6 +124,10 @@ namespace AssetAccountingWrapper
 					break;
 			}
 			vList.Sort((a, b) => string.CompareOrdinal(a.FinancialYear.Code, b.FinancialYear.Code) != 0 ? string.CompareOrdinal(a.FinancialYear.Code, b.FinancialYear.Code) : vOrder(a, b));
+			if (maxHits > 0 && vList.Count > maxHits)
+			{
+				vList.RemoveRange(maxHits, vList.Count - maxHits);
+			}
 			return new SpecialReserveTransactionCallback(vList);
 		}
 

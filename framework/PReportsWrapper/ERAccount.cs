@@ -58,7 +58,7 @@ namespace PReportsWrapper
 					&& (string.IsNullOrEmpty(filter.GetHealthFundOid()) || vAccount.Get<string>("HealthFundOid") == filter.GetHealthFundOid())
 					&& (filter.GetState() == null || vAccount.GetState() == filter.GetState())
 					&& vAccount.GetCreatedOn() >= filter.GetCreatedFrom().ToDateTime()
-					&& vAccount.GetCreatedOn() <= filter.GetCreatedUntil().ToDateTime())
+					&& vAccount.GetCreatedOn() < filter.GetCreatedUntil().ToDateTime().AddDays(1))
 				{
 					vList.Add(vAccount);
 				}

@@ -7,13 +7,19 @@ using VarCom10;
 
 namespace VAssetAccountingStringLists
 {
-	// The depreciation areas of a company.
+	// The depreciation areas of a company; with "empty" the first entry stands for no area.
 	public class DepreciationAreaStringList : TTntStringList
 	{
 		private readonly List<DepreciationArea> mAreas = new List<DepreciationArea>();
+		private readonly int mOffset;
 
 		public DepreciationAreaStringList(CompanyShort company, bool withEmpty, bool withCode)
 		{
+			if (withEmpty)
+			{
+				Add("");
+				mOffset = 1;
+			}
 			foreach (DataRow vRow in BosDatabase.Table("DepreciationArea").Select("CompanyOid = '" + company.ObjectID + "'", "Code"))
 			{
 				DepreciationArea vArea = new DepreciationArea(vRow);
@@ -39,16 +45,17 @@ namespace VAssetAccountingStringLists
 			{
 				throw new VException("AssetAccounting", "Der Bewertungsbereich ist nicht vorhanden.", 10);
 			}
-			return vIndex;
+			return vIndex + mOffset;
 		}
 
 		public DepreciationArea GetObject(ref int index)
 		{
-			if (index < 0 || index >= mAreas.Count)
+			int vIndex = index - mOffset;
+			if (vIndex < 0 || vIndex >= mAreas.Count)
 			{
 				throw new VException("AssetAccounting", "Kein Bewertungsbereich gewählt.", 11);
 			}
-			return mAreas[index];
+			return mAreas[vIndex];
 		}
 	}
 }

@@ -5,15 +5,17 @@ using VarCom10;
 
 namespace VAssetAccountingStringLists
 {
-	// The special-reserve types of a company.
+	// The special-reserve types of a company; with "empty" the first entry stands for no type.
 	public class SpecialReserveTypeStringList : TTntStringList
 	{
 		private readonly CompanyShort mCompany;
 		private List<SpecialReserveType> mTypes;
+		private readonly int mOffset;
 
 		public SpecialReserveTypeStringList(CompanyShort company, bool withEmpty)
 		{
 			mCompany = new CompanyShort(company);
+			mOffset = withEmpty ? 1 : 0;
 			Reload();
 		}
 
@@ -21,6 +23,10 @@ namespace VAssetAccountingStringLists
 		{
 			mTypes = SpecialReserveType.GetSpecialReserveTypes(mCompany.ObjectID);
 			Strings.Clear();
+			if (mOffset > 0)
+			{
+				Add("");
+			}
 			foreach (SpecialReserveType vType in mTypes)
 			{
 				Add(vType.Code + " - " + vType.LocalizedName);
@@ -34,16 +40,17 @@ namespace VAssetAccountingStringLists
 			{
 				throw new VException("AssetAccounting", "Die Sonderpostenart ist nicht vorhanden.", 12);
 			}
-			return vIndex;
+			return vIndex + mOffset;
 		}
 
 		public SpecialReserveType GetObject(ref int index)
 		{
-			if (index < 0 || index >= mTypes.Count)
+			int vIndex = index - mOffset;
+			if (vIndex < 0 || vIndex >= mTypes.Count)
 			{
 				throw new VException("AssetAccounting", "Keine Sonderpostenart gewählt.", 13);
 			}
-			return mTypes[index];
+			return mTypes[vIndex];
 		}
 	}
 }

@@ -93,7 +93,7 @@ namespace VarCom10
 			return mState != null && IsRowIndexValid(row) ? mState.GridGetPickList(col, row) : null;
 		}
 
-		// A cell with a pick list offers its values while typing and takes the value the text begins.
+		// A cell with a pick list offers its values while typing and takes the value the text begins; an empty text clears it.
 		protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
 		{
 			base.OnEditingControlShowing(e);
@@ -115,7 +115,7 @@ namespace VarCom10
 			string[] vPickList = PickList(e.ColumnIndex, e.RowIndex);
 			if (vPickList != null && e.Value is string)
 			{
-				string vMatch = System.Array.Find(vPickList, p => p.StartsWith(((string)e.Value).Trim(), System.StringComparison.OrdinalIgnoreCase));
+				string vMatch = ((string)e.Value).Trim() == "" ? "" : System.Array.Find(vPickList, p => p.StartsWith(((string)e.Value).Trim(), System.StringComparison.OrdinalIgnoreCase));
 				e.Value = vMatch ?? Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 				e.ParsingApplied = true;
 			}
