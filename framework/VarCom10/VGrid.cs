@@ -257,6 +257,7 @@ namespace VarCom10
 				if (vPen != null)
 				{
 					e.CellStyle.BackColor = vPen.Color;
+					vPen.Dispose();
 				}
 				if (vFont != null)
 				{

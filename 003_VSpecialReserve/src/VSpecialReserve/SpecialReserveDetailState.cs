@@ -50,6 +50,11 @@ namespace VSpecialReserve
 			{
 				tempVar2.Dispose();
 			}
+			var tempVar5 = mSpecialReserveTypeStringList as IDisposable;
+			if (tempVar5 != null)
+			{
+				tempVar5.Dispose();
+			}
 			var tempVar3 = mTransaction as IDisposable;
 			if (tempVar3 != null)
 			{
@@ -113,6 +118,7 @@ namespace VSpecialReserve
 				decimal percentage;
 				percentage = mBo.Percentage;
 				mFrame.ReleasePercentNumberField.SetFixed(percentage);
+				mTransaction?.Dispose();
 				if (!mBo.IsNew())
 				{
 					using (VDate releaseDate = new VDate(mBo.ReleaseDate))

@@ -377,6 +377,7 @@ namespace VSpecialReserve
         Rectangle rect2 = e.CellBounds;
         e.Graphics.DrawLine(aPen, e.CellBounds.Right - 2, e.CellBounds.Top - 1,
           e.CellBounds.Right + 1, rect2.Top - 1);
+        aPen.Dispose();
 
         e.Handled = true;
         return;
@@ -385,7 +386,7 @@ namespace VSpecialReserve
     }
 
     //Die Methode, welche die Daten und den Turbo spaltenweise einfärbt.
-    public void GridCellColor(Int32 row, Int32 col, Pen aBrush, Font aFont)
+    public void GridCellColor(Int32 row, Int32 col, ref Pen aBrush, Font aFont)
     {
       //es gibt nichts anzuzeigen
       if (mBos == null || mBos.Count == 0)

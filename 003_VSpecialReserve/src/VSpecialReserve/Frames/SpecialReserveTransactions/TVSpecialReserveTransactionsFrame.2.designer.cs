@@ -51,7 +51,7 @@ namespace VSpecialReserve
 		{
 			if (null != mState)
 			{
-				this.mState.GridCellColor(this.Grid.CellToDataRowIndex(ARow), this.Grid.CellToDataColumnIndex(ACol), ABrush, aFont);
+				this.mState.GridCellColor(this.Grid.CellToDataRowIndex(ARow), this.Grid.CellToDataColumnIndex(ACol), ref ABrush, aFont);
 			}
 		}
 
