@@ -627,7 +627,10 @@ namespace VEERelative
             if (_Column == 0 && mGrid.IsRowIndexValid(_Row) && mBos != null && mBos.Count > 0)
             {
 
-                PHelper.MarkWithDrawalEE(e, new EmployeeShort(GetPos(_Row).GetRoot().GetEmployeeShort()),mGrid);
+                using (EmployeeShort _Employee = new EmployeeShort(GetPos(_Row).GetRoot().GetEmployeeShort()))
+                {
+                    PHelper.MarkWithDrawalEE(e, _Employee, mGrid);
+                }
 
             }
         }
