@@ -115,7 +115,8 @@ namespace VarCom10
 			string[] vPickList = PickList(e.ColumnIndex, e.RowIndex);
 			if (vPickList != null && e.Value is string)
 			{
-				string vMatch = ((string)e.Value).Trim() == "" ? "" : System.Array.Find(vPickList, p => p.StartsWith(((string)e.Value).Trim(), System.StringComparison.OrdinalIgnoreCase));
+				string vText = ((string)e.Value).Trim();
+				string vMatch = vText == "" ? "" : System.Array.Find(vPickList, p => p.StartsWith(vText, System.StringComparison.OrdinalIgnoreCase));
 				e.Value = vMatch ?? Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 				e.ParsingApplied = true;
 			}
