@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Dalvador.Controls;
+using Burkovsky.Controls;
 using VarCom10;
 
 namespace VSpecialReserve
@@ -116,9 +116,9 @@ namespace VSpecialReserve
 			ShortNameEdit = new TVEdit();
 			CodeEditPanel = new TVEditPanel();
 			ActionList1 = new TTntActionList(components);
-			NewAction = new Dalvador.Controls.TTntAction();
-			DetailAction = new Dalvador.Controls.TTntAction();
-			DeleteAction = new Dalvador.Controls.TTntAction();
+			NewAction = new Burkovsky.Controls.TTntAction();
+			DetailAction = new Burkovsky.Controls.TTntAction();
+			DeleteAction = new Burkovsky.Controls.TTntAction();
 			ListTranslator = new TVTranslator();
 			SlaveToSpecResObjectDetails = new TVObjectDetails();
 			sharedImageList11 = new SharedImageList1(components);
