@@ -18,7 +18,7 @@ namespace VEERelative
             {
                 try
                 {
-                    dv();
+                    DisposeMembers();
                 }
                 finally
                 {

@@ -241,7 +241,7 @@ namespace VEERelative
             VCellFormatter _Result = null;
             VIntDetailCellFormatter _NumericFormatter = null;
             VIntCellFormatter _NumericExactFormatter = null;
-            VCellFormatter _string2 = null;
+            VCellFormatter _TextFormatter = null;
             VDateCellFormatter _CellFormatter1 = null;
             VDateCellFormatter _CellFormatter2 = null;
             VDateCellFormatter _CellFormatter3 = null;
@@ -301,10 +301,10 @@ namespace VEERelative
                     _Result = new VDetailCellFormatter();
                     break;
                 case 12:
-                    _string2 = new VCellFormatter();
-                    _string2.SetInputRequired(false);
-                    _string2.SetMaxLength(15);
-                    _Result = _string2;
+                    _TextFormatter = new VCellFormatter();
+                    _TextFormatter.SetInputRequired(false);
+                    _TextFormatter.SetMaxLength(15);
+                    _Result = _TextFormatter;
                     break;
                 case 13:
                     _NumericExactFormatter = new VIntCellFormatter();
@@ -460,7 +460,7 @@ namespace VEERelative
             _Result = null;
             _StateTP = null;
             _OidSource = null;
-            StateTP wokTP;
+            StateTP _SourceTP;
 
             string _Text;
             VException ex = null;
@@ -516,14 +516,14 @@ namespace VEERelative
                             if (_OidSource.Length > 0) { 
                                 try 
                                 {
-                                    wokTP = State.GetObjectFromObjectId(_OidSource,
+                                    _SourceTP = State.GetObjectFromObjectId(_OidSource,
                                           mGrid.GetCellValueAsVDate(4, mPos), mGrid.GetCellValueAsVDate(6, mPos)).GetHistory();
                                 
                                     if (col == 11) {
-                                        _Text = wokTP.GetNationality();
+                                        _Text = _SourceTP.GetNationality();
                                     }
                                     else {
-                                        _Text = wokTP.GetLongDescription();
+                                        _Text = _SourceTP.GetLongDescription();
                                     }
                                     s = _Text;
                                 }

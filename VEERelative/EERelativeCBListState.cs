@@ -10,7 +10,7 @@ namespace VEERelative
         private TVEERelativeCBListFrame mFrame;
         private VarCom10.DataSource<PersonnelBosEEWrapper.EERelative, VarCom10.EmptyData> mDataSource;
 
-        private void dv()
+        private void DisposeMembers()
         {
             mFrame.SetState(null);
             mGrid.SetState(null);

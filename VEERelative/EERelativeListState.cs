@@ -226,16 +226,16 @@ namespace VEERelative
 		
 		public override void GetEffectiveBos(VDate destinationTimePoint)
 		{
-			bool flag = false;
+			bool success = false;
 			try
 			{
 				base.mBos = EERelative.GetEffectiveEERelativeHistory(this.mDataSource.GetSelected().GetObjectID(), this.mController.GetEffectiveSelectForm().DestinationTimePointVDateField.GetVDate());
 				this.mFrame.PTopPanel1.SetVDate(destinationTimePoint);
-				flag = true;
+				success = true;
 			}
 			finally
 			{
-				if (!flag && destinationTimePoint != null)
+				if (!success && destinationTimePoint != null)
 				{
 					destinationTimePoint.Dispose();
 				}

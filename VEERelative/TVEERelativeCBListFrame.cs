@@ -103,7 +103,7 @@ namespace VEERelative
 			this.mState=state;
 		}
 
-		private void dw() 
+		private void DisposeComponents() 
 		{
 
 			VObjectDetails1.OnReceiveMessage -= new MasterMessageEvent(VObjectDetails1ReceiveMessage);
@@ -858,11 +858,11 @@ namespace VEERelative
 
 		}
 
-		private void VObjectDetails1ReceiveMessage(int param0, object param1)
+		private void VObjectDetails1ReceiveMessage(int msg, object data)
 		{
 			if (mState!=null)
 			{
-			mState.SetFromEntry((PersonnelBosEEWrapper.PWorkflow)((PersonnelBosEEWrapper.PWorkflow)param1));
+			mState.SetFromEntry((PersonnelBosEEWrapper.PWorkflow)((PersonnelBosEEWrapper.PWorkflow)data));
 			}
 		}
 
@@ -933,7 +933,7 @@ namespace VEERelative
 			if (disposing)
 			{
 				try{
-					dw();
+					DisposeComponents();
 				}finally {
 				base.Dispose(disposing);
 				}

@@ -635,9 +635,9 @@ namespace VEERelative
 
         private void FormDestroy(object Sender, FormClosedEventArgs e)
 		{
-            VarCom10.VDocumentController mTmpController;
+            VarCom10.VDocumentController vController;
 
-            mTmpController = mEERelativeController;
+            vController = mEERelativeController;
             mEERelativeController = null;
 
             if (mEERelativeCBListState != null)
@@ -652,9 +652,9 @@ namespace VEERelative
             {
                 mEERelativeEffectiveListState.Dispose();
             }
-            if (mTmpController != null)
+            if (vController != null)
             {
-                mTmpController.Dispose();
+                vController.Dispose();
             }
         }
 
@@ -749,27 +749,27 @@ namespace VEERelative
 
 		private void TVEERelativeForm_Load(object sender, EventArgs e)
 		{
-			TTntActionList mSSActionList;
-			Burkovsky.Controls.TTntAction mSSAction;
+			TTntActionList vActionList;
+			Burkovsky.Controls.TTntAction vSaveAction;
 			this.MdiParent = Application.OpenForms[0];
 			this.Icon = Application.OpenForms[0].Icon;
-			mSSActionList = null;
-			mSSAction = NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
-			if ((mSSAction != null))
+			vActionList = null;
+			vSaveAction = NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
+			if ((vSaveAction != null))
 			{
-				mSSActionList = (TTntActionList)mSSAction.ActionList;
+				vActionList = (TTntActionList)vSaveAction.ActionList;
 			}
-			mSSActionList.SetAction(SaveButton, NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
-			mSSActionList.SetAction(BackToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
-			mSSActionList.SetAction(DetailToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
-			mSSActionList.SetAction(NewButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
-			mSSActionList.SetAction(DeleteButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
-			mSSActionList.SetAction(PrintButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
-			mSSActionList.SetAction(FirstToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
-			mSSActionList.SetAction(UpToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
-			mSSActionList.SetAction(DownToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
-			mSSActionList.SetAction(LastToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
-			mSSActionList.SetAction(ReloadToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
+			vActionList.SetAction(SaveButton, NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
+			vActionList.SetAction(BackToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
+			vActionList.SetAction(DetailToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
+			vActionList.SetAction(NewButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
+			vActionList.SetAction(DeleteButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
+			vActionList.SetAction(PrintButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
+			vActionList.SetAction(FirstToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
+			vActionList.SetAction(UpToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
+			vActionList.SetAction(DownToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
+			vActionList.SetAction(LastToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
+			vActionList.SetAction(ReloadToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
 		}
 
         private void WorkflowActionExecute(object Sender, EventArgs e)

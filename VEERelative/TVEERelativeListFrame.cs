@@ -59,15 +59,15 @@ namespace VEERelative
 
         public TVEERelativeListFrame()
         {
-            bool flag = false;
+            bool initSuccess = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initSuccess = true;
             }
             finally
             {
-                if (!flag)
+                if (!initSuccess)
                 {
                     base.Dispose(true);
                 }
@@ -584,7 +584,7 @@ namespace VEERelative
             }
         }
 
-        private void VObjectDetails1ReceiveMessage(int param0, object param1)
+        private void VObjectDetails1ReceiveMessage(int msg, object data)
         {
         }
 

@@ -62,21 +62,21 @@ namespace VERMessage
 		}
 		
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0) {
+			if (disposing) {
 				try {
-					this.Dx();
+					this.DisposeComponents();
 				}
 				finally {
 					base.Dispose(true);
 				}
 			} else {
-				base.Dispose(A_0);
+				base.Dispose(disposing);
 			}
 		}
 		
-		private void Dx()
+		private void DisposeComponents()
 		{
 			if (this.components != null) {
 				System.IDisposable disposable = this.components;
@@ -503,14 +503,14 @@ namespace VERMessage
 			}
 		}
 		
-		private void HealthFundVEditPanel_OnButtonClick(object A_0)
+		private void HealthFundVEditPanel_OnButtonClick(object sender)
 		{
 			if (this.mState != null) {
               this.mState.SearchHealthFund(true, this.HealthFundVEditPanel.Text);
 			}
 		}
 
-		private void HealthFundVEditPanel_OnPanelExit(object A_0)
+		private void HealthFundVEditPanel_OnPanelExit(object sender)
 		{
 			if (this.mState != null) {
 				if (HealthFundVEditPanel.IsChanged()) {

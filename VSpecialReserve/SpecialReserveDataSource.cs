@@ -29,9 +29,9 @@ namespace VSpecialReserve
       return mSource.IsValid();
     }
 
-    public virtual void SetSelectedBo(SpecialReserve sbo)
+    public virtual void SetSelectedBo(SpecialReserve bo)
     {
-      mSource.SetSelectedBo(sbo);
+      mSource.SetSelectedBo(bo);
     }
 
     #region
@@ -41,13 +41,13 @@ namespace VSpecialReserve
     //
     //@param  sender Der Absender des ausgelösten Events.
     //@param  e Die Parameter des ausgelösten Events.
-    protected virtual void raise_SelectedBoChanged(Object value0, EventArgs value1)
+    protected virtual void OnSelectedBoChanged(Object sender, EventArgs e)
     {
       EventHandler handler = null;
 
       handler = SelectedBoChanged;
       if (handler != null)
-        handler(value0, value1);
+        handler(sender, e);
     }
     #endregion
   }

@@ -37,7 +37,7 @@ namespace VSpecialReserve
 			mMessages.Add("Der Beginn der Auflösung darf nicht vor dem Datum \"{0}\" liegen.");
 			GetTranslator().Register(mMessages, "Messages");
 		}
-		private void Dispose()
+		private void DisposeMembers()
 		{
 			mFrame.SetState(null);
 			var tempVar = mStateHelper as IDisposable;
@@ -586,13 +586,13 @@ namespace VSpecialReserve
 			mFrame.StartReleaseDateField.SetDate(mReleaseDate);
 		}
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
-					Dispose();
+					DisposeMembers();
 				}
 				finally
 				{

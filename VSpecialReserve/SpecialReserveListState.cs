@@ -32,8 +32,8 @@ namespace VSpecialReserve
 			GetTranslator().Register(mMessages, "Messages");
 		}
 
-		protected override void Dispose(bool A_0) {
-			if(A_0) {
+		protected override void Dispose(bool disposing) {
+			if(disposing) {
 				try {
 					InternalDispose();
 				} finally {//NOPMD
@@ -132,7 +132,7 @@ namespace VSpecialReserve
 			return vReturn;
 		}
 		
-		public override void CompanySelectionChanged(int A_0) {
+		public override void CompanySelectionChanged(int index) {
 			CheckCompany();
 			mFrame.CodeEditPanel.Text = "";
 			mFrame.ShortNameEdit.Text = "";
@@ -152,8 +152,8 @@ namespace VSpecialReserve
 			return vReturn;
 		}
 
-		public void SetSpecialReserveDetailState(SpecialReserveDetailState A_0) {
-			mSpecialReserveDetailState = A_0;
+		public void SetSpecialReserveDetailState(SpecialReserveDetailState state) {
+			mSpecialReserveDetailState = state;
 		}
 
 		public override bool GridIsCellEditable(int col, int row) {
@@ -237,8 +237,8 @@ namespace VSpecialReserve
 					
 					SetLoaded(false);
 					Load();
-				} catch(BaseWrapper.VException vve) {
-					GeneralExceptionHandler(vve);
+				} catch(BaseWrapper.VException vException) {
+					GeneralExceptionHandler(vException);
 				}
 				mDocumentController.UpdateActions();
 			}

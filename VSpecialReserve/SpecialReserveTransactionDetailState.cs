@@ -71,9 +71,9 @@ namespace VSpecialReserve
       }
       [HandleProcessCorruptedStateExceptions]
       protected override void
-      Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
-         if(A_0)
+         if(disposing)
          {
             try
             {
@@ -248,9 +248,9 @@ namespace VSpecialReserve
             }
          }
       }
-      public void SetSpecialReserveTransactionsState(SpecialReserveTransactionsState A_0)
+      public void SetSpecialReserveTransactionsState(SpecialReserveTransactionsState state)
       {
-         this.mSpecialReserveTransactionsState = A_0;
+         this.mSpecialReserveTransactionsState = state;
       }
       public void TransactionDateFieldExit()
       {
@@ -414,7 +414,7 @@ namespace VSpecialReserve
          DecimalPlaces = 2;
       }
       public void PeriodsGridGetCellColor(int row, int col,
-                                          ref Pen aBrush, ref Font aFont)
+                                          ref Pen aPen, ref Font aFont)
       {
          int num = mFrame.PeriodsGrid.DataToCellRowIndex(row);
          if((num > 0 && col == 0) || row == mTabRows)

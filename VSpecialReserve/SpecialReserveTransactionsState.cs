@@ -386,7 +386,7 @@ namespace VSpecialReserve
     }
 
     //Die Methode, welche die Daten und den Turbo spaltenweise einfärbt.
-    public void GridCellColor(Int32 row, Int32 col, ref Pen aBrush, Font aFont)
+    public void GridCellColor(Int32 row, Int32 col, ref Pen aPen, Font aFont)
     {
       //es gibt nichts anzuzeigen
       if (mBos == null || mBos.Count == 0)
@@ -398,7 +398,7 @@ namespace VSpecialReserve
       {
         if (col <= 7 && col > 0)
           if (mBos[row].IsCancellation || mBos[row].IsCanceled)
-            aBrush = new Pen(SystemColors.ButtonFace);
+            aPen = new Pen(SystemColors.ButtonFace);
       }
     }
 
@@ -417,8 +417,8 @@ namespace VSpecialReserve
         {
           // neuen Wert holen
           int index = mFrame.FinancialYearComboBox.SelectedIndex;
-          BWObjectStruct os = (BWObjectStruct)mFinancialYearStringList.GetObject(ref index);
-          foundFYear = FAFinancialYear.GetFAFinancialYear(os.ObjectID);
+          BWObjectStruct financialYearShort = (BWObjectStruct)mFinancialYearStringList.GetObject(ref index);
+          foundFYear = FAFinancialYear.GetFAFinancialYear(financialYearShort.ObjectID);
           if (mFinancialYearPeriodStringList != null) mFinancialYearPeriodStringList.Dispose();
           // die Finanzperioden des ausgewählten Finanzjahres in ComboBox anzeigen
           mFinancialYearPeriodStringList = new FAFinancialYearPeriodStringList(foundFYear, true);

@@ -22,7 +22,7 @@ namespace VSpecialReserve
 		public TVTranslator OKCancelTranslator;
 		private System.ComponentModel.IContainer components;
 
-		SpecReserveTransactionEnumStringList mExisitingTypeEnumStringList = null;
+		SpecReserveTransactionEnumStringList mExistingTypeEnumStringList = null;
 
 
 
@@ -33,29 +33,29 @@ namespace VSpecialReserve
 			if (this.DesignMode || NetHelpers.Designing())
 				return;
 
-			mExisitingTypeEnumStringList = new SpecReserveTransactionEnumStringList();
-			mExisitingTypeEnumStringList = mExisitingTypeEnumStringList.GetExistingStringList();
-			this.Translator.Register(mExisitingTypeEnumStringList, "SpecReserveTransactionEnumStringList");
+			mExistingTypeEnumStringList = new SpecReserveTransactionEnumStringList();
+			mExistingTypeEnumStringList = mExistingTypeEnumStringList.GetExistingStringList();
+			this.Translator.Register(mExistingTypeEnumStringList, "SpecReserveTransactionEnumStringList");
 			// With this the user can retranslate the form controls
 			GuiHelper.TranslateComponent(this);
 		}
 
 		public SpecReserveTransactionEnum GetSelectedTransactionType()
 		{
-			return mExisitingTypeEnumStringList.GetEnum(TransactionTypesGrid.CurrentCell == null ? 0 : TransactionTypesGrid.CurrentCell.RowIndex);
+			return mExistingTypeEnumStringList.GetEnum(TransactionTypesGrid.CurrentCell == null ? 0 : TransactionTypesGrid.CurrentCell.RowIndex);
 		}
 
 		public DialogResult Init()
 		{
 			this.TransactionTypesGrid.Empty();
 
-			for (int row = 0; row < this.mExisitingTypeEnumStringList.Count; row++)
+			for (int row = 0; row < this.mExistingTypeEnumStringList.Count; row++)
 			{
 				if (row > 0)
-					this.TransactionTypesGrid.AppendRow(row == this.mExisitingTypeEnumStringList.Count - 1 ? true : false);
+					this.TransactionTypesGrid.AppendRow(row == this.mExistingTypeEnumStringList.Count - 1 ? true : false);
 				
 				this.TransactionTypesGrid.SetCellValue(0, row, 
-					((VEnumStringList<SpecReserveTransactionEnum>)this.mExisitingTypeEnumStringList).GetString(row));
+					((VEnumStringList<SpecReserveTransactionEnum>)this.mExistingTypeEnumStringList).GetString(row));
 			}
 
             DialogResult dr = this.ShowDialog();
@@ -73,7 +73,7 @@ namespace VSpecialReserve
 
 				if (!this.DesignMode && !NetHelpers.Designing())
 				{
-					if (mExisitingTypeEnumStringList != null) mExisitingTypeEnumStringList.Dispose();
+					if (mExistingTypeEnumStringList != null) mExistingTypeEnumStringList.Dispose();
 				}
 			}
 			base.Dispose( disposing );
@@ -281,7 +281,7 @@ namespace VSpecialReserve
                 this.DialogResult = DialogResult.OK;
         }
 
-        private void TransactionTypesGridGetCellColor(Object Sender, int ACol, int ARow, DataGridViewElementStates AState, ref System.Drawing.Pen ABrush, ref Font aFont)
+        private void TransactionTypesGridGetCellColor(Object Sender, int ACol, int ARow, DataGridViewElementStates AState, ref System.Drawing.Pen APen, ref Font aFont)
         {
             using (System.Drawing.Font font = new Font(aFont, FontStyle.Bold))
             {

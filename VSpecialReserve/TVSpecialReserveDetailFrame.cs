@@ -975,7 +975,7 @@ namespace VSpecialReserve {
       protected override void Dispose( bool disposing ) {
          if( disposing ) {
             try {
-               DzCore();
+               DisposeComponents();
             }finally {
                base.Dispose( true );
             }
@@ -985,7 +985,7 @@ namespace VSpecialReserve {
          }
       }
       
-      private void DzCore() {
+      private void DisposeComponents() {
          if(components != null)
             components.Dispose();
       }

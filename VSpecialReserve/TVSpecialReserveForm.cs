@@ -81,28 +81,28 @@ namespace VSpecialReserve
 
 		public TVSpecialReserveForm()
 		{
-			bool PostSuccessful = false;
+			bool initSuccess = false;
 
 			try
 			{
 				InitializeComponent();
 				if (this.DesignMode)
 				{
-					PostSuccessful = true;
+					initSuccess = true;
 					return;
 				}
 				if (VarCom10.NetHelpers.Designing())
 				{
-					PostSuccessful = true;
+					initSuccess = true;
 					return;
 				}
 				this.MinimumSize = new System.Drawing.Size(this.Width, this.Height);
 
-				PostSuccessful = true;
+				initSuccess = true;
 			}
 			finally
 			{
-				if (!PostSuccessful)
+				if (!initSuccess)
 				{
 					base.Dispose(true);
 				}
@@ -918,9 +918,9 @@ namespace VSpecialReserve
 			e.Cancel = !(mSpecialReserveController.OnClose());
 		}
 
-		private void OpenTypeObjectDetailsReceiveMessage(int param0, object param1)
+		private void OpenTypeObjectDetailsReceiveMessage(int msg, object data)
 		{
-			if (param0 == VarCom10.ObjectDetailsMsg.ODMSG_OBJECTCHANGED)
+			if (msg == VarCom10.ObjectDetailsMsg.ODMSG_OBJECTCHANGED)
 			{
 				if (mSpecialReserveDetailState.IsCurrentState())
 				{
@@ -981,38 +981,38 @@ namespace VSpecialReserve
 
 		private void TVSpecialReserveForm_Load(object sender, EventArgs e)
 		{
-			VarCom10.TTntActionList ActionList = null;
-			Burkovsky.Controls.TTntAction NewActionCheck = null;
+			VarCom10.TTntActionList vActionList = null;
+			Burkovsky.Controls.TTntAction vSaveAction = null;
 
 			if (!this.DesignMode && !VarCom10.NetHelpers.Designing())
 			{
 				this.MdiParent = Application.OpenForms[0];
 				this.Icon = Application.OpenForms[0].Icon;
-				ActionList = null;
-				NewActionCheck = VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
-				if (NewActionCheck != null)
+				vActionList = null;
+				vSaveAction = VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
+				if (vSaveAction != null)
 				{
-					ActionList = (VarCom10.TTntActionList)(object)NewActionCheck.ActionList;
+					vActionList = (VarCom10.TTntActionList)(object)vSaveAction.ActionList;
 				}
 
-				ActionList.SetAction(SaveButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
-				ActionList.SetAction(BackToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
-				ActionList.SetAction(DetailToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
-				ActionList.SetAction(NewButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
-				ActionList.SetAction(DeleteButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
-				ActionList.SetAction(PrintButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
-				ActionList.SetAction(FirstToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
-				ActionList.SetAction(UpToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
-				ActionList.SetAction(DownToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
-				ActionList.SetAction(LastToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
-				ActionList.SetAction(ReloadToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
+				vActionList.SetAction(SaveButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
+				vActionList.SetAction(BackToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
+				vActionList.SetAction(DetailToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
+				vActionList.SetAction(NewButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
+				vActionList.SetAction(DeleteButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
+				vActionList.SetAction(PrintButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
+				vActionList.SetAction(FirstToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
+				vActionList.SetAction(UpToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
+				vActionList.SetAction(DownToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
+				vActionList.SetAction(LastToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
+				vActionList.SetAction(ReloadToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
 			}
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -40,12 +40,12 @@ namespace VSpecialReserve
 		#region Event handlers
 		#region Other event handlers
 		
-		private void SlaveToSpecResObjectDetailsReceiveMessage(int param0, object param1)
+		private void SlaveToSpecResObjectDetailsReceiveMessage(int msg, object data)
 		{
 			string oid = null;
-			if (mState != null && param0 == ObjectDetailsMsg.ODMSG_USER + 1)
+			if (mState != null && msg == ObjectDetailsMsg.ODMSG_USER + 1)
 			{
-				oid = (string)param1;
+				oid = (string)data;
 				mState.PresetFixedAsset(oid);
 			}
 		}
@@ -452,7 +452,7 @@ namespace VSpecialReserve
 		{
 			if( disposing )
 			{
-				Dispose();
+				DisposeComponents();
 
 				base.Dispose( disposing );
 			}
@@ -460,7 +460,7 @@ namespace VSpecialReserve
 				base.Dispose( disposing );
 		}
 
-		private void Dispose()
+		private void DisposeComponents()
 		{
 			SlaveToSpecResObjectDetails.OnReceiveMessage -= SlaveToSpecResObjectDetailsReceiveMessage;
 			if( components != null )

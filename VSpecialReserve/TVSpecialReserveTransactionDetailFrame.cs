@@ -584,11 +584,11 @@ namespace VSpecialReserve
 			}
 		}
 
-		private void PeriodsGridGetCellColor(object Sender, int ACol, int ARow, DataGridViewElementStates AState, ref System.Drawing.Pen ABrush, ref System.Drawing.Font aFont)
+		private void PeriodsGridGetCellColor(object Sender, int ACol, int ARow, DataGridViewElementStates AState, ref System.Drawing.Pen APen, ref System.Drawing.Font aFont)
 		{
 			if (mState != null)
 			{
-				mState.PeriodsGridGetCellColor(PeriodsGrid.CellToDataRowIndex(ARow), PeriodsGrid.CellToDataColumnIndex(ACol), ref ABrush, ref aFont);
+				mState.PeriodsGridGetCellColor(PeriodsGrid.CellToDataRowIndex(ARow), PeriodsGrid.CellToDataColumnIndex(ACol), ref APen, ref aFont);
 			}
 		}
 

@@ -47,11 +47,11 @@ namespace VSpecialReserve
 		/// This event occurrs when the user wants an specific cell color
 		/// An state implementation is called to select the colors for the cell
 		/// </summary>
-		private void GridGetCellColor(object Sender, System.Int32 ACol, System.Int32 ARow, System.Windows.Forms.DataGridViewElementStates AState, ref System.Drawing.Pen ABrush, ref System.Drawing.Font aFont)
+		private void GridGetCellColor(object Sender, System.Int32 ACol, System.Int32 ARow, System.Windows.Forms.DataGridViewElementStates AState, ref System.Drawing.Pen APen, ref System.Drawing.Font aFont)
 		{
 			if (null != mState)
 			{
-				this.mState.GridCellColor(this.Grid.CellToDataRowIndex(ARow), this.Grid.CellToDataColumnIndex(ACol), ref ABrush, aFont);
+				this.mState.GridCellColor(this.Grid.CellToDataRowIndex(ARow), this.Grid.CellToDataColumnIndex(ACol), ref APen, aFont);
 			}
 		}
 

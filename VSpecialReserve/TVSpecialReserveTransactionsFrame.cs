@@ -19,9 +19,9 @@ namespace VSpecialReserve
 		}
 
 		//UserControl overrides dispose to clean up the component list.
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]protected override void Dispose(bool A_0)
+		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -42,7 +42,7 @@ namespace VarCom10
 	{
 	}
 
-	public delegate void MasterMessageEvent(int param0, object param1);
+	public delegate void MasterMessageEvent(int msg, object data);
 	public delegate void PanelExitEventHandler(object sender);
 	public delegate void ButtonClickEventHandler(object sender);
 }
