@@ -1,6 +1,3 @@
-using System;
-using System.Runtime.ExceptionServices;
-
 namespace VEERelative
 {
     partial class EERelativeCBListState
@@ -11,7 +8,6 @@ namespace VEERelative
         /// disposing implementation
         /// </summary>
         /// <param name="disposing"><b>true</b> explicit call from <see cref="VarCom10.DisposeMarkerBase.Dispose()"/></param>
-        [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {
             if (disposing)

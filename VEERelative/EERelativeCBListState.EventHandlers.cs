@@ -739,8 +739,7 @@ namespace VEERelative
 
         protected override List<EERelative> GetEmployeeCopyData(string PNr, DateTime EndDate)
         {
-            List<EERelative> _List = EERelative.GetEERelativesForEmployeeCopy(PNr, EndDate);
-            return _List;
+            return EERelative.GetEERelativesForEmployeeCopy(PNr, EndDate);
         }
 
         protected override string GetFurtherDataQuestion()

@@ -14,7 +14,7 @@ namespace VEERelative
         {
             mFrame.SetState(null);
             mGrid.SetState(null);
-            (mStringList as System.IDisposable)?.Dispose();
+            mStringList?.Dispose();
             mListDisplayStringListForFilter?.Dispose();
         }
     }

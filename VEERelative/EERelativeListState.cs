@@ -1,7 +1,4 @@
 using System;
-using System.Runtime;
-using System.Runtime.ExceptionServices;
-using System.Runtime.Versioning;
 using BaseWrapper;
 using PersonnelBosEEWrapper;
 using PersonnelGui;
@@ -30,9 +27,9 @@ namespace VEERelative
 		{
 			this.mFrame.SetState(null);
 			this.mGrid.SetState(null);
-			if ((object)this.mStringList as IDisposable != null)
+			if (this.mStringList != null)
 			{
-				((object)this.mStringList as IDisposable).Dispose();
+				this.mStringList.Dispose();
 			}
 		}
 		
@@ -68,7 +65,7 @@ namespace VEERelative
 						{
 							this.mFrame.PTopPanel1.SetEmployeeDetails(employeeShort);
 							this.mGrid.SetCellValue(0, this.mPos, employeeShort.GetPersonnelNumber());
-							this.mGrid.SetCellValue(1, this.mPos, string.Concat(string.Concat(employeeShort.GetSurname(), ", "), employeeShort.GetFirstname()));
+							this.mGrid.SetCellValue(1, this.mPos, employeeShort.GetSurname() + ", " + employeeShort.GetFirstname());
 							this.mGrid.SetCellValue(4, this.mPos, eerelative.GetEffectiveFrom());
 							VDate vdate = default(VDate);
 							eerelative.GetEffectiveUntil(ref vdate);
@@ -119,8 +116,7 @@ namespace VEERelative
 		
 		public override bool IsCompanySelectable()
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 		
 		public override VCellFormatter GridGetCellFormatter(int col, int row)
@@ -257,17 +253,14 @@ namespace VEERelative
 		
 		public override bool GridIsCellEditable(int column, int row)
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 		
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator vTranslator = this.mFrame.VTranslator1;
-			return vTranslator;
+			return this.mFrame.VTranslator1;
 		}
 		
-		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -284,7 +277,7 @@ namespace VEERelative
 					}
 					finally
 					{
-						((IDisposable)this.mEmployeeShort).Dispose();
+						this.mEmployeeShort.Dispose();
 					}
 				}
 			}

@@ -109,11 +109,7 @@ namespace VEERelative
 			VObjectDetails1.OnReceiveMessage -= new MasterMessageEvent(VObjectDetails1ReceiveMessage);
 			if (components != null) 
 			{
-				IDisposable tempVar = this.components;
-				if (tempVar != null)
-				{
-					tempVar.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 
@@ -862,7 +858,7 @@ namespace VEERelative
 		{
 			if (mState!=null)
 			{
-			mState.SetFromEntry((PersonnelBosEEWrapper.PWorkflow)((PersonnelBosEEWrapper.PWorkflow)data));
+			mState.SetFromEntry((PersonnelBosEEWrapper.PWorkflow)data);
 			}
 		}
 

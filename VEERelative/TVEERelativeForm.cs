@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Security;
 using System.Windows.Forms;
 using System.Drawing;
@@ -21,7 +20,6 @@ namespace VEERelative
 	public class TVEERelativeForm : VarCom10.TVDocument
 	{
 		#region " Window Designer Generated Code "
-		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -97,7 +95,7 @@ namespace VEERelative
             this.ActionList1_1 = new VarCom10.TTntActionList(this.components);
             this.StopAction = new Burkovsky.Controls.TTntAction();
             this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-            this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
+            this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
             this.VTranslator1_4 = new VarCom10.TVTranslator();
             this.ToolBarTranslator = new VarCom10.TVTranslator();
             this.VHelpInfo1 = new VarCom10.TVHelpInfo(this.components);
@@ -661,9 +659,9 @@ namespace VEERelative
 		public override void Initialize()
 		{
             mEERelativeController = new EERelativeController(this);
-            mEERelativeCBListState = new EERelativeCBListState(this.VEERelativeCBListFrame1, (EERelativeController)mEERelativeController, mEERelativeCBListState);
-            mEERelativeHistoryListState = new EERelativeListState(this.HVEERelativeListFrame, (EERelativeController)mEERelativeController, mEERelativeCBListState);
-            mEERelativeEffectiveListState = new EERelativeListState(this.EVEERelativeListFrame, (EERelativeController)mEERelativeController, mEERelativeCBListState);
+            mEERelativeCBListState = new EERelativeCBListState(this.VEERelativeCBListFrame1, mEERelativeController, mEERelativeCBListState);
+            mEERelativeHistoryListState = new EERelativeListState(this.HVEERelativeListFrame, mEERelativeController, mEERelativeCBListState);
+            mEERelativeEffectiveListState = new EERelativeListState(this.EVEERelativeListFrame, mEERelativeController, mEERelativeCBListState);
             mEERelativeController.AddState(mEERelativeCBListState);
             mEERelativeController.AddState(this.mEERelativeHistoryListState);
             mEERelativeController.AddState(this.mEERelativeEffectiveListState);

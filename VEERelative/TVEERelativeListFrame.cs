@@ -117,7 +117,7 @@ namespace VEERelative
             this.Delete1 = new System.Windows.Forms.ToolStripMenuItem();
             this.PTopPanel1 = new PComponents.TPTopPanel();
             this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-            this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
+            this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
             this.VTranslator1 = new VarCom10.TVTranslator();
             this.ActionList1 = new VarCom10.TTntActionList(this.components);
             this.HistoryAction = new Burkovsky.Controls.TTntAction();
@@ -588,7 +588,6 @@ namespace VEERelative
         {
         }
 
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -61,8 +61,7 @@ namespace VERMessage
 			this.mState = state;
 		}
 		
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
 		{
 			if (disposing) {
 				try {
@@ -79,10 +78,7 @@ namespace VERMessage
 		private void DisposeComponents()
 		{
 			if (this.components != null) {
-				System.IDisposable disposable = this.components;
-				if (disposable != null) {
-					disposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 		
@@ -123,7 +119,7 @@ namespace VERMessage
 			this.CreatedOnUntilVDateField = new VarCom10.TVDateField();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((SharedImageList1)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			this.VTranslator1 = new VarCom10.TVTranslator();
 			this.Panel_Aligner.SuspendLayout();
 			this.VPageControl1.SuspendLayout();

@@ -43,11 +43,7 @@ namespace VSpecialReserve
     //@param  e Die Parameter des ausgelösten Events.
     protected virtual void OnSelectedBoChanged(Object sender, EventArgs e)
     {
-      EventHandler handler = null;
-
-      handler = SelectedBoChanged;
-      if (handler != null)
-        handler(sender, e);
+      SelectedBoChanged?.Invoke(sender, e);
     }
     #endregion
   }

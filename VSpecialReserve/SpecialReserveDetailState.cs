@@ -3,8 +3,6 @@ using BaseWrapper;
 using VarCom10;
 using AssetAccountingWrapper;
 using ActionListProvider;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using VAssetAccountingStringLists;
 
 
@@ -40,43 +38,21 @@ namespace VSpecialReserve
 		private void DisposeMembers()
 		{
 			mFrame.SetState(null);
-			var tempVar = mStateHelper as IDisposable;
-			if (tempVar != null)
-			{
-				tempVar.Dispose();
-			}
-			var tempVar2 = mDepreciationAreaStringList as IDisposable;
-			if (tempVar2 != null)
-			{
-				tempVar2.Dispose();
-			}
-			var tempVar5 = mSpecialReserveTypeStringList as IDisposable;
-			if (tempVar5 != null)
-			{
-				tempVar5.Dispose();
-			}
-			var tempVar3 = mTransaction as IDisposable;
-			if (tempVar3 != null)
-			{
-				tempVar3.Dispose();
-			}
-			var tempVar4 = mMessages as IDisposable;
-			if (tempVar4 != null)
-			{
-				tempVar4.Dispose();
-			}
+			mStateHelper?.Dispose();
+			mDepreciationAreaStringList?.Dispose();
+			mSpecialReserveTypeStringList?.Dispose();
+			mTransaction?.Dispose();
+			mMessages?.Dispose();
 		}
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator result = mFrame.DetailTranslator;
-			return result;
+			return mFrame.DetailTranslator;
 		}
 		public override void FillData()
 		{
 			FixedAssetShort fixedAsset = null;
 			DepreciationAreaShort depreciationAreaShort = null;
-			VException exception = null;
-			using (var g = new VarCom10.Guard(mDocumentController))
+			using (new VarCom10.Guard(mDocumentController))
 			{
 				fixedAsset = mDataSource.GetSelectedData().FixedAssetShort;
 				mFrame.CodeEdit.Text = fixedAsset.Code;
@@ -115,9 +91,7 @@ namespace VSpecialReserve
 					mFrame.TypeComboBox.SelectedIndex = 0;
 				}
 				TypeComboBoxChange();
-				decimal percentage;
-				percentage = mBo.Percentage;
-				mFrame.ReleasePercentNumberField.SetFixed(percentage);
+				mFrame.ReleasePercentNumberField.SetFixed(mBo.Percentage);
 				mTransaction?.Dispose();
 				if (!mBo.IsNew())
 				{
@@ -148,8 +122,7 @@ namespace VSpecialReserve
 					}
 					catch (VException exc)
 					{
-						exception = exc;
-						GeneralExceptionHandler(exception);
+						GeneralExceptionHandler(exc);
 					}
 				}
 				ShowReleaseDate();
@@ -185,17 +158,13 @@ namespace VSpecialReserve
 			mBo.DepreciationAreaShort = mDepreciationAreaStringList.GetObject(ref index).DepreciationAreaShortObject;
 			var typeIndex = mFrame.TypeComboBox.SelectedIndex;
 			mBo.Type = mSpecialReserveTypeStringList.GetObject(ref typeIndex);
-			decimal releaseValue = mFrame.ReleasePercentNumberField.GetDecimal();
-			mBo.Percentage = releaseValue;
+			mBo.Percentage = mFrame.ReleasePercentNumberField.GetDecimal();
 			mBo.ReleaseDate = (DateTime)mFrame.StartReleaseDateField.GetDate();
 			mBo.Post = mFrame.PostCheckBox.Checked;
 			mTransaction.TransactionType = SpecReserveTransactionEnum.Undefined;
-			decimal decValue = mFrame.TotalNumberField.GetDecimal();
-			mTransaction.Amount = decValue;
-			decimal consumption = mFrame.ConsumptionNumberField.GetDecimal();
-			mTransaction.Consumption = consumption;
-			decimal release = mFrame.ReleaseNumberField.GetDecimal();
-			mTransaction.Release = release;
+			mTransaction.Amount = mFrame.TotalNumberField.GetDecimal();
+			mTransaction.Consumption = mFrame.ConsumptionNumberField.GetDecimal();
+			mTransaction.Release = mFrame.ReleaseNumberField.GetDecimal();
 			VDate transactionDate = null;
 			mFrame.VFATransactionDateFinancialYearPanel_1.GetDate(ref transactionDate);
 			using (transactionDate)
@@ -215,42 +184,34 @@ namespace VSpecialReserve
 		public override void Initialize()
 		{
 			mFrame.SetState(this);
-			CompanyShort company = null;
 			try
 			{
 				CheckCompany();
-				mBo = mDataSource.GetSelected() as SpecialReserve;
+				mBo = mDataSource.GetSelected();
 				mDocumentController.SetBoInterface(mBo);
 				SetEnabled();
 				if (mSpecialReserveTypeStringList.Count == 0)
 				{
 					VExceptionMgr.ThrowException("SpecialReserveType", 10001);
 				}
-				var tempVar = mTransaction as IDisposable;
-				if (tempVar != null)
-				{
-					tempVar.Dispose();
-				}
+				mTransaction?.Dispose();
 				mTransaction = new SpecialReserveTransaction();
 				FillData();
 			}
 			catch (VException)
 			{
-				company = new CompanyShort();
-				mStateHelper.SetCompanyShort(company);
+				mStateHelper.SetCompanyShort(new CompanyShort());
 				throw;
 			}
 			mDocumentController.UpdateActions();
 		}
 		public override string GetId()
 		{
-			string result = STATE_ID;
-			return result;
+			return STATE_ID;
 		}
 		public override bool IsReloadable()
 		{
-			bool result = mBo != null && !mBo.IsNew();
-			return result;
+			return mBo != null && !mBo.IsNew();
 		}
 		public override void ReloadImpl()
 		{
@@ -273,19 +234,16 @@ namespace VSpecialReserve
 		}
 		public SpecialReserveTransaction GetTransaction()
 		{
-			SpecialReserveTransaction result = mTransaction;
-			return result;
+			return mTransaction;
 		}
 		public void DepreciationAreasComboBoxChange()
 		{
-			VWaitCursor waiter = null;
 			List<FixedAssetArea> fixedAssetAreaList = null;
 			DepreciationArea depreciationArea = null;
-			VException exception = null;
 			DepreciationAreaShort depShort = null;
 			FixedAssetGroupArea groupArea = null;
 			EnableSave();
-			using (waiter = new VWaitCursor())
+			using (new VWaitCursor())
 			{
 				fixedAssetAreaList = null;
 				try
@@ -305,16 +263,8 @@ namespace VSpecialReserve
 						{
 							mFrame.DeprStartDateField.SetDate(fixedAssetAreaList[i].DeprStartDate);
 							mFrame.LastDeprDateField.SetDate(fixedAssetAreaList[i].LastDeprDate);
-							int periodInYears = groupArea.PeriodInYears;
-							int periodInMonths = groupArea.PeriodInMonths;
-							int intMonths = periodInMonths;
-							int intYears = periodInYears;
-							mFrame.LifeEdit.Text = intYears.ToString() + " / " + intMonths.ToString();
-							periodInYears = fixedAssetAreaList[i].ResPeriodInYears;
-							periodInMonths = fixedAssetAreaList[i].ResPeriodInMonths;
-							int intMonths2 = periodInMonths;
-							int intYears2 = periodInYears;
-							mFrame.RemainingLifeEdit.Text = intYears2.ToString() + " / " + intMonths2.ToString();
+							mFrame.LifeEdit.Text = groupArea.PeriodInYears.ToString() + " / " + groupArea.PeriodInMonths.ToString();
+							mFrame.RemainingLifeEdit.Text = fixedAssetAreaList[i].ResPeriodInYears.ToString() + " / " + fixedAssetAreaList[i].ResPeriodInMonths.ToString();
 							if (groupArea.HasDepreciationMethod)
 							{
 								mFrame.CalcMethodEdit.Text = CalculationMethodShort.GetCalcMethodShort(groupArea.DepreciationMethodOid).Code;
@@ -323,9 +273,7 @@ namespace VSpecialReserve
 							{
 								mFrame.CalcMethodEdit.Text = "";
 							}
-							decimal percent;
-							percent = groupArea.DepreciationPercent;
-							mFrame.DeprPercentNumberField.SetDecimal(percent);
+							mFrame.DeprPercentNumberField.SetDecimal(groupArea.DepreciationPercent);
 							MakeReleaseDate();
 							ShowReleaseDate();
 							break;
@@ -334,15 +282,13 @@ namespace VSpecialReserve
 				}
 				catch (VException exc)
 				{
-					exception = exc;
-					GeneralExceptionHandler(exception);
+					GeneralExceptionHandler(exc);
 				}
 				NetHelpers.delVec(ref fixedAssetAreaList);
 			}
 		}
 		public void TypeComboBoxChange()
 		{
-			VException exception = null;
 			EnableSave();
 			try
 			{
@@ -368,8 +314,7 @@ namespace VSpecialReserve
 			}
 			catch (VException exc)
 			{
-				exception = exc;
-				GeneralExceptionHandler(exception);
+				GeneralExceptionHandler(exc);
 			}
 		}
 		public void TransactionDateFieldExit()
@@ -519,7 +464,7 @@ namespace VSpecialReserve
 						mStateHelper.SetDate(transactionDate);
 					}
 				}
-				using (var g = new VarCom10.Guard(mDocumentController))
+				using (new VarCom10.Guard(mDocumentController))
 				{
 					VDate transactionDate = null;
 					mStateHelper.GetDate(ref transactionDate);
@@ -529,18 +474,10 @@ namespace VSpecialReserve
 					}
 				}
 				mFrame.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
-				var tempVar = mDepreciationAreaStringList as IDisposable;
-				if (tempVar != null)
-				{
-					tempVar.Dispose();
-				}
+				mDepreciationAreaStringList?.Dispose();
 				mDepreciationAreaStringList = new VAssetAccountingStringLists.DepreciationAreaStringList(cShort, false, true);
 				mFrame.DepreciationAreasComboBox.VItems = mDepreciationAreaStringList;
-				var tempVar2 = mSpecialReserveTypeStringList as IDisposable;
-				if (tempVar2 != null)
-				{
-					tempVar2.Dispose();
-				}
+				mSpecialReserveTypeStringList?.Dispose();
 				mSpecialReserveTypeStringList = new VAssetAccountingStringLists.SpecialReserveTypeStringList(cShort, false);
 				mFrame.TypeComboBox.VItems = mSpecialReserveTypeStringList;
 			}
@@ -561,8 +498,7 @@ namespace VSpecialReserve
 		}
 		private bool IsEnabled()
 		{
-			bool result = !mBo.ExistsTransactions;
-			return result;
+			return !mBo.ExistsTransactions;
 		}
 		private void MakeReleaseDate()
 		{
@@ -578,15 +514,14 @@ namespace VSpecialReserve
 			if (mReleaseDate.op_Inequality(VDate.EMPTYDATE) && mFrame.TypeComboBox.SelectedIndex >= 0)
 			{
 				int index = mFrame.TypeComboBox.SelectedIndex;
-				mReleaseDate.op_Assign(mReleaseDate.AddYear((int)mSpecialReserveTypeStringList.GetObject(ref index).ReleaseInYears));
+				mReleaseDate.op_Assign(mReleaseDate.AddYear(mSpecialReserveTypeStringList.GetObject(ref index).ReleaseInYears));
 			}
 		}
 		private void ShowReleaseDate()
 		{
 			mFrame.StartReleaseDateField.SetDate(mReleaseDate);
 		}
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{

@@ -47,25 +47,22 @@ namespace VSpecialReserve
 		private void InternalDispose() {
 			mFrame.SetState(null);
 			
-			((IDisposable)mTVFASelectFixedAssetForm)?.Dispose();
-			((IDisposable)mStateHelper)?.Dispose();
-			((object)mFixedAsset as IDisposable)?.Dispose();
-			((object)mMessages as IDisposable)?.Dispose();
+			mTVFASelectFixedAssetForm?.Dispose();
+			mStateHelper?.Dispose();
+			mFixedAsset?.Dispose();
+			mMessages?.Dispose();
 		}
 
 		public override TVTranslator GetTranslator() {
-			TVTranslator vReturn = mFrame.ListTranslator;
-			return vReturn;
+			return mFrame.ListTranslator;
 		}
 		
 		public override String GetId() {
-			String vReturn = STATE_ID;
-			return vReturn;
+			return STATE_ID;
 		}
 
 		public override SpecialReserveCallback GetCallback() {
-			SpecialReserveCallback vReturn = SpecialReserve.GetSpecialReserves(mFixedAsset.FixedAssetShort,  0);
-			return vReturn;
+			return SpecialReserve.GetSpecialReserves(mFixedAsset.FixedAssetShort,  0);
 		}
 		
 		public override void Initialize() {
@@ -90,10 +87,8 @@ namespace VSpecialReserve
 					mGrid.SetCellValue(1, mPos, vSpecialReserve.Type.Code);
 					mGrid.SetCellValue(2, mPos, vSpecialReserve.Type.LocalizedName);
 					mGrid.SetCellValue(3, mPos, vSpecialReserve.DepreciationAreaShort.Code);
-					decimal vPercentage = vSpecialReserve.Percentage;
-					mGrid.SetCellValue(4, mPos, vPercentage);
-					DateTime vReleaseDate = vSpecialReserve.ReleaseDate;
-					mGrid.SetCellValue(5, mPos, vReleaseDate);
+					mGrid.SetCellValue(4, mPos, vSpecialReserve.Percentage);
+					mGrid.SetCellValue(5, mPos, vSpecialReserve.ReleaseDate);
 				}
 			}
 		}
@@ -114,12 +109,10 @@ namespace VSpecialReserve
 			mFrame.DetailAction.Enabled = IsStateEnabled(StateNavigation.NEXT_STATE);
 		}
 		public override bool IsCreateable() {
-			bool vReturn = IsFixedAssetSet();
-			return vReturn;
+			return IsFixedAssetSet();
 		}
 		public override bool IsReloadable() {
-			bool vReturn = IsFixedAssetSet();
-			return vReturn;
+			return IsFixedAssetSet();
 		}
 
 		public override void Create() {
@@ -128,8 +121,7 @@ namespace VSpecialReserve
 		}
 		
 		public override bool IsCompanySelectable() {
-			bool vReturn = true;
-			return vReturn;
+			return true;
 		}
 		
 		public override void CompanySelectionChanged(int index) {
@@ -142,14 +134,7 @@ namespace VSpecialReserve
 		}
 
 		public bool IsEmpty() {
-			int vEmpty;
-			if (IsValid()==false) {
-				vEmpty = 1;
-			} else {
-				vEmpty = 0;
-			}
-			bool vReturn = (vEmpty!=0);
-			return vReturn;
+			return !IsValid();
 		}
 
 		public void SetSpecialReserveDetailState(SpecialReserveDetailState state) {
@@ -157,8 +142,7 @@ namespace VSpecialReserve
 		}
 
 		public override bool GridIsCellEditable(int col, int row) {
-			bool vReturn = false;
-			return vReturn;
+			return false;
 		}
 		
 		public override void GridGetFormat(int col, int row, ref VFormatType Format, ref Int32 DecimalPlaces) {
@@ -210,13 +194,11 @@ namespace VSpecialReserve
 		}
 		
 		public FixedAsset GetFixedAsset() {
-			FixedAsset vReturn = mFixedAsset;
-			return vReturn;
+			return mFixedAsset;
 		}
 		
 		public bool IsFixedAssetSet() {
-			bool vReturn = mFixedAssetSet;
-			return vReturn;
+			return mFixedAssetSet;
 		}
 
 		public void PresetFixedAsset(String oid) {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BaseWrapper;
 using VarCom10;
@@ -66,12 +64,10 @@ namespace VSpecialReserve
       }
       public override TVTranslator GetTranslator()
       {
-         TVTranslator translator = this.mFrame.DetailTranslator;
-         return translator;
+         return this.mFrame.DetailTranslator;
       }
-      [HandleProcessCorruptedStateExceptions]
       protected override void
-      Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+      Dispose(bool disposing)
       {
          if(disposing)
          {
@@ -121,8 +117,7 @@ namespace VSpecialReserve
             }
             mFrame.VTransactionReferencePanel_1.SetReferenceNumber(mTransaction.ReferenceNumber);
             mFrame.VTransactionReferencePanel_1.SetPostingText(mTransaction.PostingText);
-            decimal amount = mTransaction.Amount;
-            mFrame.AmountNumberField.SetFixed(amount);
+            mFrame.AmountNumberField.SetFixed(mTransaction.Amount);
             if(mTransactionType == SpecReserveTransactionEnum.SPEC_RESERVE_CONS)
             {
                AllocationCheckBoxClick();
@@ -152,18 +147,14 @@ namespace VSpecialReserve
          }
          mTransaction.ReferenceNumber = mFrame.VTransactionReferencePanel_1.GetReferenceNumber();
          mTransaction.PostingText = mFrame.VTransactionReferencePanel_1.GetPostingText();
-         VFixed amount = mFrame.AmountNumberField.GetFixed();
-         decimal num = amount.ToDecimal();
-         mTransaction.Amount = num;
+         mTransaction.Amount = mFrame.AmountNumberField.GetFixed().ToDecimal();
          if(mTransactionType != SpecReserveTransactionEnum.SPEC_RESERVE_CONS)
          {
             return;
          }
-         for(int num2 = 0; num2 < this.mExistingConsumptions.Count; num2++)
+         for(int i = 0; i < this.mExistingConsumptions.Count; i++)
          {
-            VFixed cellValueAsFixed = this.mFrame.PeriodsGrid.GetCellValueAsFixed(1, num2);
-            decimal num3 = cellValueAsFixed.ToDecimal();
-            this.mExistingConsumptions[num2].NewAmount = num3;
+            this.mExistingConsumptions[i].NewAmount = this.mFrame.PeriodsGrid.GetCellValueAsFixed(1, i).ToDecimal();
          }
       }
       public override void Initialize()
@@ -416,8 +407,7 @@ namespace VSpecialReserve
       public void PeriodsGridGetCellColor(int row, int col,
                                           ref Pen aPen, ref Font aFont)
       {
-         int num = mFrame.PeriodsGrid.DataToCellRowIndex(row);
-         if((num > 0 && col == 0) || row == mTabRows)
+         if((mFrame.PeriodsGrid.DataToCellRowIndex(row) > 0 && col == 0) || row == mTabRows)
          {
             aFont = new Font(aFont, FontStyle.Bold);
          }
@@ -500,12 +490,10 @@ namespace VSpecialReserve
                {
                   foreach (var existingConsumption in mExistingConsumptions)
                   {
-                     decimal existingAmount = existingConsumption.ExistingAmount;
-                     existingConsumption.NewAmount = existingAmount;
-                     decimal existingAmount2 = existingConsumption.ExistingAmount;
+                     existingConsumption.NewAmount = existingConsumption.ExistingAmount;
                      using (VFixed vFixed3 = new VFixed(vFixed))
                      {
-                        vFixed.op_Assign(vFixed3 + existingAmount2);
+                        vFixed.op_Assign(vFixed3 + existingConsumption.ExistingAmount);
                      }
                   }
                   mFrame.AmountNumberField.SetFixed(vFixed);
@@ -518,31 +506,30 @@ namespace VSpecialReserve
             }
          }
          mFrame.PeriodsGrid.Empty();
-         int num = 0;
-         while (num < mExistingConsumptions.Count)
+         int row = 0;
+         while (row < mExistingConsumptions.Count)
          {
             mFrame.PeriodsGrid.AppendRow();
-            mFrame.PeriodsGrid.SetCellValue(0, num, mExistingConsumptions[num]
+            mFrame.PeriodsGrid.SetCellValue(0, row, mExistingConsumptions[row]
                 .PeriodName);
-            decimal newAmount = mExistingConsumptions[num].NewAmount;
-            mFrame.PeriodsGrid.SetCellValue(1, num, newAmount);
-            ++num;
+            mFrame.PeriodsGrid.SetCellValue(1, row, mExistingConsumptions[row].NewAmount);
+            ++row;
          }
          this.mTabRows = mFrame.PeriodsGrid.GetRowCount() - 1;
          mFrame.PeriodsGrid.SetCellValue(0, mTabRows, mRowName.Strings[0]);
          SumOfTargetAmounts();
-         int num2 = mFrame.PeriodsGrid.GetRowCount() + 1;
-         if (num2 > 9)
+         int visibleRows = mFrame.PeriodsGrid.GetRowCount() + 1;
+         if (visibleRows > 9)
          {
-            num2 = 9;
+            visibleRows = 9;
          }
          if (mFrame.PeriodsGrid.RowTemplate == null)
          {
-            mFrame.PeriodsGrid.Height = num2 * 22 + 4;
+            mFrame.PeriodsGrid.Height = visibleRows * 22 + 4;
          }
          else
          {
-            mFrame.PeriodsGrid.Height = num2 * mFrame.PeriodsGrid.RowTemplate.Height + 4;
+            mFrame.PeriodsGrid.Height = visibleRows * mFrame.PeriodsGrid.RowTemplate.Height + 4;
          }
          mInitialized = true;
       }

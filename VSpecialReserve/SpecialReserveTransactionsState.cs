@@ -62,7 +62,6 @@ namespace VSpecialReserve
     //*Destructor
     //
     //@param  Disposing Dem Destruktor übergebener Parameter.
-    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected override void Dispose(Boolean Disposing)
     {
 
@@ -78,7 +77,7 @@ namespace VSpecialReserve
 
           if (mTVSelectSpecResTransactionTypeForm != null) mTVSelectSpecResTransactionTypeForm.Dispose();
           if (mStateHelper != null) mStateHelper.Dispose();
-          if (mMessages as IDisposable != null) ((IDisposable)mMessages).Dispose();
+          if (mMessages != null) mMessages.Dispose();
           if (mDepreciationAreaStringList != null) mDepreciationAreaStringList.Dispose();
           if (mFinancialYearStringList != null) mFinancialYearStringList.Dispose();
           if (mFinancialYearPeriodStringList != null) mFinancialYearPeriodStringList.Dispose();
@@ -148,16 +147,11 @@ namespace VSpecialReserve
         mGrid.SetCellValue(5, mPos, item.TransactionNumber);
         mGrid.SetCellValue(6, mPos, item.PostingText);
 
-        Decimal tmpAmount = item.Amount;
-        mGrid.SetCellValue(7, mPos, tmpAmount);
-        Decimal tmpAccumulatedAmount = item.AccumulatedAmount;
-        mGrid.SetCellValue(8, mPos, tmpAccumulatedAmount);
-        Decimal tmpDecrease = item.AccumulatedConsumption;
-        mGrid.SetCellValue(9, mPos, tmpDecrease);
-        Decimal tmpIncrease = item.AccumulatedRelease;
-        mGrid.SetCellValue(10, mPos, tmpIncrease);
-        Decimal tmpRemain = item.AccumulatedRemain;
-        mGrid.SetCellValue(11, mPos, tmpRemain);
+        mGrid.SetCellValue(7, mPos, item.Amount);
+        mGrid.SetCellValue(8, mPos, item.AccumulatedAmount);
+        mGrid.SetCellValue(9, mPos, item.AccumulatedConsumption);
+        mGrid.SetCellValue(10, mPos, item.AccumulatedRelease);
+        mGrid.SetCellValue(11, mPos, item.AccumulatedRemain);
 
         mGrid.SetCellValue(12, mPos, item.IsBooked);
         // is it canceled/cancellation row?
@@ -271,7 +265,7 @@ namespace VSpecialReserve
       mDocumentController.UpdateActions();
     }
 
-    #region XPTable Events
+    #region Grid Events
 
     //*Gibt an, ob eine Zelle in der Anzeigeliste editierbar ist.
     //
@@ -341,21 +335,10 @@ namespace VSpecialReserve
       Int32 row = mGrid.CellToDataRowIndex(e.RowIndex);
 
       //Hintergrund für Canceled gilt für alle Spalten
-      Int32 backActive;
-      if (mGrid.GetCellValueAsBool(14, row) || mGrid.GetCellValueAsBool(15, row))// Canceled or Cancellation?
-        backActive = 1;
-      else
-        backActive = 0;
+      Boolean back = mGrid.GetCellValueAsBool(14, row) || mGrid.GetCellValueAsBool(15, row);// Canceled or Cancellation?
 
       // Canceled or Cancellation background, but not first column (Button)
-      Boolean back = (backActive != 0);
-      Int32 col;
-      if (e.ColumnIndex > 0 && e.ColumnIndex < 12)
-        col = 1;
-      else
-        col = 0;
-
-      Boolean columnIsOK = (col != 0);
+      Boolean columnIsOK = e.ColumnIndex > 0 && e.ColumnIndex < 12;
 
       if (back && columnIsOK)
       {
@@ -365,18 +348,14 @@ namespace VSpecialReserve
       // Now judge the first column / the picture column, by which we can see various program-side settings
       if (mGrid.GetCellValueAsString(13, row).Trim() == "1")
       {
-        Rectangle rect1 = e.ClipBounds;
-
         // den Hintergrund neu malen
-        e.PaintBackground(rect1, true);
+        e.PaintBackground(e.ClipBounds, true);
 
-        Rectangle rect = e.ClipBounds;
-        e.PaintContent(rect);
+        e.PaintContent(e.ClipBounds);
 
         Pen aPen = new Pen(Color.LightGreen);
-        Rectangle rect2 = e.CellBounds;
         e.Graphics.DrawLine(aPen, e.CellBounds.Right - 2, e.CellBounds.Top - 1,
-          e.CellBounds.Right + 1, rect2.Top - 1);
+          e.CellBounds.Right + 1, e.CellBounds.Top - 1);
         aPen.Dispose();
 
         e.Handled = true;
@@ -385,7 +364,7 @@ namespace VSpecialReserve
       
     }
 
-    //Die Methode, welche die Daten und den Turbo spaltenweise einfärbt.
+    //Die Methode, welche die Daten und die Anzeigeliste spaltenweise einfärbt.
     public void GridCellColor(Int32 row, Int32 col, ref Pen aPen, Font aFont)
     {
       //es gibt nichts anzuzeigen
@@ -408,8 +387,6 @@ namespace VSpecialReserve
     public void FinancialYearComboBoxChange()
     {
       FAFinancialYear foundFYear = null;    // Finanzjahrb BO, not to cunfuse with results of a function
-      //declaration of object for catching exception
-      VException exc = null;
       // Pruefen, ob etwas ausgewaehlt wurde
       if (mFrame.FinancialYearComboBox.SelectedIndex > 0)
       {
@@ -417,7 +394,7 @@ namespace VSpecialReserve
         {
           // neuen Wert holen
           int index = mFrame.FinancialYearComboBox.SelectedIndex;
-          BWObjectStruct financialYearShort = (BWObjectStruct)mFinancialYearStringList.GetObject(ref index);
+          BWObjectStruct financialYearShort = mFinancialYearStringList.GetObject(ref index);
           foundFYear = FAFinancialYear.GetFAFinancialYear(financialYearShort.ObjectID);
           if (mFinancialYearPeriodStringList != null) mFinancialYearPeriodStringList.Dispose();
           // die Finanzperioden des ausgewählten Finanzjahres in ComboBox anzeigen
@@ -431,8 +408,7 @@ namespace VSpecialReserve
         }
         catch (VException e)
         {
-          exc = e;
-          GeneralExceptionHandler(exc);
+          GeneralExceptionHandler(e);
         }
       }
       else
@@ -475,8 +451,6 @@ namespace VSpecialReserve
 
       DialogResult dialogResult;
 
-      VException exception = null;
-
       dialogResult = TVMessageDialog.MessageDlg(mMessages.Strings[0], MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0);
 
       if (dialogResult == DialogResult.No)
@@ -494,9 +468,7 @@ namespace VSpecialReserve
         // exactly the opposite of the current transaction, mutiply corisponding company data with -1, coresponding to the type
         // of company, making amounts negative so that all summation becomes equal 0
 
-        decimal mult = (decimal)type;
-        decimal dec = item.Amount * mult;
-        item.Amount = dec;
+        item.Amount = item.Amount * type;
 
         // Mark this as cancellation
         item.IsCancellation = true;
@@ -509,8 +481,7 @@ namespace VSpecialReserve
         }
         catch (VException e)
         {
-          exception = e;
-          GeneralExceptionHandler(exception);
+          GeneralExceptionHandler(e);
 
         }
         mDocumentController.SetState(this);
@@ -657,9 +628,9 @@ namespace VSpecialReserve
       FAFinancialPeriod foundFinPeriod = null;
 
       voucherfilter = new SpecialReserveTransactionFilter();
-      voucherfilter.SpecResOid = ((BWObjectStruct)mSpecRes).ObjectID;
+      voucherfilter.SpecResOid = mSpecRes.ObjectID;
 
-      voucherfilter.ToProcessingDate = (DateTime)(object)VDate.MAXDATE.ToDateTime();
+      voucherfilter.ToProcessingDate = VDate.MAXDATE.ToDateTime();
 
       // refresh finanncial period
       if (mFrame.PeriodComboBox.SelectedIndex > 0)

@@ -52,14 +52,13 @@ namespace VSpecialReserve
 			for (int row = 0; row < this.mExistingTypeEnumStringList.Count; row++)
 			{
 				if (row > 0)
-					this.TransactionTypesGrid.AppendRow(row == this.mExistingTypeEnumStringList.Count - 1 ? true : false);
+					this.TransactionTypesGrid.AppendRow(row == this.mExistingTypeEnumStringList.Count - 1);
 				
 				this.TransactionTypesGrid.SetCellValue(0, row, 
-					((VEnumStringList<SpecReserveTransactionEnum>)this.mExistingTypeEnumStringList).GetString(row));
+					this.mExistingTypeEnumStringList.GetString(row));
 			}
 
-            DialogResult dr = this.ShowDialog();
-			return dr;
+            return this.ShowDialog();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -971,7 +971,6 @@ namespace VSpecialReserve {
          }
       }
       
-      [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
       protected override void Dispose( bool disposing ) {
          if( disposing ) {
             try {

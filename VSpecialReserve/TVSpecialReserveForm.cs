@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VarCom10;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using Burkovsky.Controls;
 using ForwardSoftware.Windows.Forms;
 
@@ -255,7 +253,7 @@ namespace VSpecialReserve
 			this.OpenTypeAction = new Burkovsky.Controls.TTntAction();
 			this.CancellationAction = new Burkovsky.Controls.TTntAction();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = (System.Windows.Forms.ImageList)(this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall));
+			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			this.Extra = new System.Windows.Forms.ToolStripMenuItem();
 			this.StopLoading1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.N1 = new System.Windows.Forms.ToolStripSeparator();
@@ -992,7 +990,7 @@ namespace VSpecialReserve
 				vSaveAction = VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
 				if (vSaveAction != null)
 				{
-					vActionList = (VarCom10.TTntActionList)(object)vSaveAction.ActionList;
+					vActionList = (VarCom10.TTntActionList)vSaveAction.ActionList;
 				}
 
 				vActionList.SetAction(SaveButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
@@ -1009,8 +1007,7 @@ namespace VSpecialReserve
 			}
 		}
 
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{

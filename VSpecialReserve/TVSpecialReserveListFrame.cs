@@ -122,7 +122,7 @@ namespace VSpecialReserve
 			ListTranslator = new TVTranslator();
 			SlaveToSpecResObjectDetails = new TVObjectDetails();
 			sharedImageList11 = new SharedImageList1(components);
-			BaseImageListSmall = sharedImageList11.NewImageList(components, ((SharedImageList1)sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+			BaseImageListSmall = sharedImageList11.NewImageList(components, sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			Panel_Aligner.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(Grid)).BeginInit();
 			TablePopupMenu.SuspendLayout();

@@ -94,7 +94,7 @@ namespace VSpecialReserve
 			this.NewAction = new Burkovsky.Controls.TTntAction();
 			this.CancellationAction = new Burkovsky.Controls.TTntAction();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
+			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			this.VPanel5.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Grid)).BeginInit();
 			this.TransactionsPopupMenu.SuspendLayout();

@@ -19,7 +19,7 @@ namespace VSpecialReserve
 		}
 
 		//UserControl overrides dispose to clean up the component list.
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]protected override void Dispose(bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
