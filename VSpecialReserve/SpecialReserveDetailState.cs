@@ -97,7 +97,7 @@ namespace VSpecialReserve
 				{
 					using (VDate releaseDate = new VDate(mBo.ReleaseDate))
 					{
-						mReleaseDate.op_Assign(releaseDate);
+						mReleaseDate.Assign(releaseDate);
 					}
 					mTransaction = new SpecialReserveTransaction(mBo.SpecResCreationTransaction);
 				}
@@ -381,12 +381,12 @@ namespace VSpecialReserve
 			{
 				if (!mFrame.LastDeprDateField.GetVDate().IsEmpty())
 				{
-					lastDepreciationDate.op_Assign(mFrame.LastDeprDateField.GetVDate());
+					lastDepreciationDate.Assign(mFrame.LastDeprDateField.GetVDate());
 					isStartDate = false;
 				}
 				else if (!mFrame.DeprStartDateField.GetVDate().IsEmpty())
 				{
-					lastDepreciationDate.op_Assign(mFrame.DeprStartDateField.GetVDate());
+					lastDepreciationDate.Assign(mFrame.DeprStartDateField.GetVDate());
 					isStartDate = true;
 				}
 				if (lastDepreciationDate.op_Inequality(VDate.EMPTYDATE))
@@ -502,19 +502,19 @@ namespace VSpecialReserve
 		}
 		private void MakeReleaseDate()
 		{
-			mReleaseDate.op_Assign(VDate.EMPTYDATE);
+			mReleaseDate.Assign(VDate.EMPTYDATE);
 			if (!mFrame.LastDeprDateField.GetVDate().IsEmpty())
 			{
-				mReleaseDate.op_Assign(mFrame.LastDeprDateField.GetVDate().AddDay(1));
+				mReleaseDate.Assign(mFrame.LastDeprDateField.GetVDate().AddDay(1));
 			}
 			else if (!mFrame.DeprStartDateField.GetVDate().IsEmpty())
 			{
-				mReleaseDate.op_Assign(mFrame.DeprStartDateField.GetVDate());
+				mReleaseDate.Assign(mFrame.DeprStartDateField.GetVDate());
 			}
 			if (mReleaseDate.op_Inequality(VDate.EMPTYDATE) && mFrame.TypeComboBox.SelectedIndex >= 0)
 			{
 				int index = mFrame.TypeComboBox.SelectedIndex;
-				mReleaseDate.op_Assign(mReleaseDate.AddYear(mSpecialReserveTypeStringList.GetObject(ref index).ReleaseInYears));
+				mReleaseDate.Assign(mReleaseDate.AddYear(mSpecialReserveTypeStringList.GetObject(ref index).ReleaseInYears));
 			}
 		}
 		private void ShowReleaseDate()

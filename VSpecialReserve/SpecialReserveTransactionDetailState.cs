@@ -355,7 +355,7 @@ namespace VSpecialReserve
             {
                using (VFixed negativeAmount = new VFixed(amount))
                {
-                  amount.op_Assign(negativeAmount * -1);
+                  amount.Assign(negativeAmount * -1);
                }
             }
             mFrame.AmountNumberField.SetFixed(amount);
@@ -364,22 +364,22 @@ namespace VSpecialReserve
             {
                if (this.mTabRows > 0)
                {
-                  periodAmount.op_Assign(amount / this.mTabRows);
+                  periodAmount.Assign(amount / this.mTabRows);
                }
                periodAmount.setRoundMode(RoundMode.ROUND_DIV);
                for (int i = 0; i < mTabRows; i++)
                {
-                  sum.op_Assign(sum + periodAmount.op_Subscript(2));
+                  sum.Assign(sum + periodAmount.Round(2));
                   if (sum > amount || (i == mTabRows - 1 && sum < amount))
                   {
-                     sum.op_Assign(sum - periodAmount.op_Subscript(2));
-                     periodAmount.op_Assign(amount - sum);
-                     sum.op_Assign(amount);
+                     sum.Assign(sum - periodAmount.Round(2));
+                     periodAmount.Assign(amount - sum);
+                     sum.Assign(amount);
                      mFrame.PeriodsGrid.SetCellValue(1, i, periodAmount);
                   }
                   else
                   {
-                     mFrame.PeriodsGrid.SetCellValue(1, i, periodAmount.op_Subscript(2));
+                     mFrame.PeriodsGrid.SetCellValue(1, i, periodAmount.Round(2));
                   }
                }
                mFrame.PeriodsGrid.SetCellValue(1, mTabRows, sum);
@@ -424,7 +424,7 @@ namespace VSpecialReserve
             {
                using (VFixed vFixed2 = new VFixed(vFixed))
                {
-                  vFixed.op_Assign(vFixed2 * -1);
+                  vFixed.Assign(vFixed2 * -1);
                }
             }
             mFrame.PeriodsGrid.SetCellValue(1, row, vFixed);
@@ -493,7 +493,7 @@ namespace VSpecialReserve
                      existingConsumption.NewAmount = existingConsumption.ExistingAmount;
                      using (VFixed vFixed3 = new VFixed(vFixed))
                      {
-                        vFixed.op_Assign(vFixed3 + existingConsumption.ExistingAmount);
+                        vFixed.Assign(vFixed3 + existingConsumption.ExistingAmount);
                      }
                   }
                   mFrame.AmountNumberField.SetFixed(vFixed);
@@ -542,7 +542,7 @@ namespace VSpecialReserve
                using (VFixed vFixed3 = new VFixed(mFrame.PeriodsGrid.GetCellValueAsFixed(1, i)))
                using (VFixed vFixed4 = new VFixed(vFixed))
                {
-                  vFixed.op_Assign(vFixed4 + vFixed3);
+                  vFixed.Assign(vFixed4 + vFixed3);
                }
             }
             mFrame.PeriodsGrid.SetCellValue(1, mTabRows, vFixed);

@@ -565,7 +565,7 @@ namespace VSpecialReserve
       sett.SetIdent("Sort");
       using (tmpVString = new VString(NetHelpers.IntToStr(mFrame.SortComboBox.SelectedIndex)))
       {
-        sett.SetValue(tmpVString.op_Implicit());
+        sett.SetValue((string)tmpVString);
       }
       arr.Add(sett);
 

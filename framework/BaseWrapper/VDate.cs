@@ -88,11 +88,6 @@ namespace BaseWrapper
 			mValue = date?.mValue;
 		}
 
-		public void op_Assign(VDate date)
-		{
-			Assign(date);
-		}
-
 		public bool op_Equality(VDate date)
 		{
 			return mValue == date?.mValue;

@@ -33,7 +33,7 @@ namespace BaseWrapper
 			return mValue;
 		}
 
-		public void op_Assign(VFixed value)
+		public void Assign(VFixed value)
 		{
 			mValue = value.mValue;
 		}
@@ -44,7 +44,7 @@ namespace BaseWrapper
 		}
 
 		// The value rounded to the given decimals, down for ROUND_DIV (the rest of a division).
-		public VFixed op_Subscript(int decimals)
+		public VFixed Round(int decimals)
 		{
 			decimal vFactor = (decimal)Math.Pow(10, decimals);
 			if (mRoundMode == RoundMode.ROUND_DIV)

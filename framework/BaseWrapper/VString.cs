@@ -11,11 +11,6 @@ namespace BaseWrapper
 			mValue = value ?? "";
 		}
 
-		public string op_Implicit()
-		{
-			return mValue;
-		}
-
 		public static explicit operator string(VString value)
 		{
 			return value?.mValue;
