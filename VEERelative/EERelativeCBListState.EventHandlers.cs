@@ -463,7 +463,6 @@ namespace VEERelative
             StateTP _SourceTP;
 
             string _Text;
-            VException ex = null;
 
             _BO = GetPos(row);
             _Root = new RelativeRoot(_BO.GetRoot());
@@ -529,8 +528,7 @@ namespace VEERelative
                                 }
                                 catch (VException _Exc)
                                 {
-                                    ex = _Exc;
-                                    mController.ShowException(ex);
+                                    mController.ShowException(_Exc);
                                 }
                             }
                             else

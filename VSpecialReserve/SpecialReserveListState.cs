@@ -78,10 +78,8 @@ namespace VSpecialReserve
 		
 		public override void FillData() {
 			SpecialReserve vSpecialReserve = null;
-			if (IsValid()==false) {
-				;
-			} else {
-				using(Guard vWarn = new Guard(mDocumentController)) {
+			if (IsValid()) {
+				using(new Guard(mDocumentController)) {
 					vSpecialReserve = GetSelected();
 					mGrid.SetCellValue(0, mPos, vSpecialReserve.Name);
 					mGrid.SetCellValue(1, mPos, vSpecialReserve.Type.Code);
@@ -95,9 +93,7 @@ namespace VSpecialReserve
 		public override void RetrieveData() {}
 
 		public override void NextState(int stateId) {
-			if (IsStateEnabled(stateId)==false) {
-				;
-			} else {
+			if (IsStateEnabled(stateId)) {
 				StopCallback();
 				mDocumentController.SetState(GetState(stateId));
 			}
@@ -146,9 +142,7 @@ namespace VSpecialReserve
 		}
 		
 		public override void GridGetFormat(int col, int row, ref VFormatType Format, ref Int32 DecimalPlaces) {
-			if ((mBos==null) || (mBos.Count==0)) {
-				;
-			} else {
+			if (mBos != null && mBos.Count != 0) {
 				if (mGrid.IsRowIndexValid(row) && mGrid.IsColumnIndexValid(col)) {
 					switch (col) {
 						case 4:
@@ -168,9 +162,7 @@ namespace VSpecialReserve
 			FixedAssetShort vFixedAssetShort = null;
 			FixedAssetFilter vFixedAssetFilter;
 			
-			if (mustShow==false && !mFrame.CodeEditPanel.IsChanged()) {
-				;
-			} else {
+			if (mustShow || mFrame.CodeEditPanel.IsChanged()) {
 				vFixedAssetShort = null;
 				vFixedAssetFilter = new FixedAssetFilter();
 				vFixedAssetFilter.Company = mStateHelper.GetCompanyShort();

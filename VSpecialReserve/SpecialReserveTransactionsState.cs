@@ -552,14 +552,12 @@ namespace VSpecialReserve
       List<Setting> arr = null;
 
       VString tmpVString;
-      sett = null;
 
       String keystr = null;
 
       arr = new List<Setting>();
 
       //store values in list
-      sett = null;
       sett = new Setting();
       sett.SetSection("Init");
       sett.SetIdent("Sort");

@@ -606,10 +606,6 @@ namespace VSpecialReserve
 			this.ActionList1.Actions.Add(this.TransactionsAction);
 			this.ActionList1.Actions.Add(this.OpenTypeAction);
 			this.ActionList1.Actions.Add(this.CancellationAction);
-			this.ActionList1.Actions.Add(this.CancellationAction);
-			this.ActionList1.Actions.Add(this.OpenTypeAction);
-			this.ActionList1.Actions.Add(this.TransactionsAction);
-			this.ActionList1.Actions.Add(this.StopAction);
 			this.ActionList1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ActionList1.BackgroundImage")));
 			this.ActionList1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.ActionList1.Location = new System.Drawing.Point(316, 32697);

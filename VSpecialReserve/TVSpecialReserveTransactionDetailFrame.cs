@@ -602,13 +602,12 @@ namespace VSpecialReserve
 
 		private void PeriodsGridCellValidate(object Sender, int ACol, int ARow, ref string Value, ref bool Valid)
 		{
-			bool expectedValid = true;
 			string oldValue = null;
 
 			if (mState != null)
 			{
 				oldValue = Value;
-				if (Valid == expectedValid)
+				if (Valid)
 				{
 					mState.PeriodsGridCellValidate(PeriodsGrid.CellToDataColumnIndex(ACol),
 						PeriodsGrid.CellToDataRowIndex(ARow), ref Value, ref Valid);
