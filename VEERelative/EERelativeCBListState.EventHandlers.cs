@@ -173,7 +173,7 @@ namespace VEERelative
 
         public override bool IsCompanySelectable()
         {
-            if (mListType != StateType.ST_CB_LIST)
+            if (mListType != StateType.LIST_TYPE)
             { 
                 return false;
             }
@@ -566,7 +566,7 @@ namespace VEERelative
             {
                 return false;
             }
-            if (mListType == StateType.ST_CB_LIST)
+            if (mListType == StateType.LIST_TYPE)
             {
                 if (column == 0)
                 {

@@ -23,7 +23,6 @@ namespace VarCom10
 	public enum StateType
 	{
 		LIST_TYPE,
-		ST_CB_LIST = LIST_TYPE,
 		HISTORY_TYPE,
 		EFFECTIVE_TYPE
 	}
