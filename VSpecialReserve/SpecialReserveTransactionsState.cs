@@ -622,13 +622,13 @@ namespace VSpecialReserve
     //@return  Die Rueckgabefilterung Enthaelt alle Daten, die gefiltert aus der Datenbank zu holen sind
     private SpecialReserveTransactionFilter GetFilterData()
     {
-      SpecialReserveTransactionFilter voucherfilter = null;
+      SpecialReserveTransactionFilter transactionFilter = null;
       FAFinancialPeriod foundFinPeriod = null;
 
-      voucherfilter = new SpecialReserveTransactionFilter();
-      voucherfilter.SpecResOid = mSpecRes.ObjectID;
+      transactionFilter = new SpecialReserveTransactionFilter();
+      transactionFilter.SpecResOid = mSpecRes.ObjectID;
 
-      voucherfilter.ToProcessingDate = VDate.MAXDATE.ToDateTime();
+      transactionFilter.ToProcessingDate = VDate.MAXDATE.ToDateTime();
 
       // refresh finanncial period
       if (mFrame.PeriodComboBox.SelectedIndex > 0)
@@ -638,7 +638,7 @@ namespace VSpecialReserve
           int Index = mFrame.PeriodComboBox.SelectedIndex;
           // Bo der Finanzperiode holen
           foundFinPeriod = mFinancialYearPeriodStringList.GetObject(ref Index);
-          voucherfilter.ToProcessingDate = foundFinPeriod.EndDate;
+          transactionFilter.ToProcessingDate = foundFinPeriod.EndDate;
         }
         catch (VException)
         {
@@ -647,9 +647,9 @@ namespace VSpecialReserve
       }
 
       // canceled or not
-      voucherfilter.ShowCanceled = mFrame.CanceledCheckBox.Checked;
+      transactionFilter.ShowCanceled = mFrame.CanceledCheckBox.Checked;
 
-      return voucherfilter;
+      return transactionFilter;
     }
 
     #endregion Getter/Setter methods
